@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Generic;
+using ObmeVex.Application.IService.CustomerManage;
+using ObmeVex.Application.Service.CustomerManage;
+using ObmeVex.Application.Code;
+using ObmeVex.Application.Entity.CustomerManage;
+using ObmeVex.Data.Repository;
+using ObmeVex.Util;
+using ObmeVex.Util.WebControl;
+
+namespace ObmeVex.Application.Busines.CustomerManage
+{
+    public class BrandGoldFeeBLL
+    {
+        private IBrandGoldFeeService service = new BrandGoldFeeService();
+
+        public IEnumerable<BrandGoldFeeEntity> GetPageList(Pagination pagination, string queryJson)
+        {
+            return service.GetPageList(pagination, queryJson);
+        }
+        public IEnumerable<BrandGoldFeeEntity> GetList(string queryJson)
+        {
+            return service.GetList(queryJson);
+        }
+        public BrandGoldFeeEntity GetEntity(string keyValue)
+        {
+            return service.GetEntity(keyValue);
+        }
+        public void RemoveForm(string keyValue)
+        {
+            try
+            {
+                service.RemoveForm(keyValue);
+            }
+            catch (Exception)
+            {
+
+                throw;
+            }
+        }
+        public void SaveForm(string keyValue, BrandGoldFeeEntity entity)
+        {
+            try
+            {
+                service.SaveForm(keyValue, entity);
+            }
+            catch (Exception)
+            {
+
+                throw;
+            }
+        }
+    }
+}

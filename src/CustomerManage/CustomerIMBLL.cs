@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Generic;
+using ObmeVex.Application.IService.CustomerManage;
+using ObmeVex.Application.Service.CustomerManage;
+using ObmeVex.Application.Code;
+using ObmeVex.Application.Entity.CustomerManage;
+using ObmeVex.Data.Repository;
+using ObmeVex.Util;
+using ObmeVex.Util.WebControl;
+
+namespace ObmeVex.Application.Busines.CustomerManage
+{
+    public class CustomerIMBLL
+    {
+        private ICustomerIMService service = new CustomerIMService();
+
+        public IEnumerable<CustomerIMEntity> GetPageList(Pagination pagination, string queryJson)
+        {
+            return service.GetPageList(pagination, queryJson);
+        }
+        public IEnumerable<CustomerIMEntity> GetList(string queryJson)
+        {
+            return service.GetList(queryJson);
+        }
+        public CustomerIMEntity GetEntity(string keyValue)
+        {
+            return service.GetEntity(keyValue);
+        }
+        public void RemoveForm(string keyValue)
+        {
+            try
+            {
+                service.RemoveForm(keyValue);
+            }
+            catch (Exception)
+            {
+
+                throw;
+            }
+        }
+        public void SaveForm(string keyValue, CustomerIMEntity entity)
+        {
+            try
+            {
+                service.SaveForm(keyValue, entity);
+            }
+            catch (Exception)
+            {
+
+                throw;
+            }
+        }
+    }
+}

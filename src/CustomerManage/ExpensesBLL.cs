@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using ObmeVex.Application.Entity.CustomerManage;
+using ObmeVex.Application.IService.CustomerManage;
+using ObmeVex.Application.Service.CustomerManage;
+using ObmeVex.Util.WebControl;
+
+namespace ObmeVex.Application.Busines.CustomerManage
+{
+    public class ExpensesBLL
+    {
+        private IExpensesService service = new ExpensesService();
+
+        #region 获取数据
+        public IEnumerable<ExpensesEntity> GetPageList(Pagination pagination, string queryJson)
+        {
+            return service.GetPageList(pagination, queryJson);
+        }
+        /// <summary>
+        /// 列表
+        /// </summary>
+        /// <param name="queryJson">查询参数</param>
+        /// <returns>返回列表数据</returns>
+        public IEnumerable<ExpensesEntity> GetList(string queryJson)
+        {
+            return service.GetList(queryJson);
+        }
+        /// <summary>
+        /// 获取实体
+        /// </summary>
+        /// <param name="keyValue">主键</param>
+        /// <returns></returns>
+        public ExpensesEntity GetEntity(string keyValue)
+        {
+            return service.GetEntity(keyValue);
+        }
+        #endregion
+
+        #region 提交数据
+        /// <summary>
+        /// 删除实体
+        /// </summary>
+        /// <param name="keyValue">主键</param>
+        public void RemoveForm(string keyValue)
+        {
+            try
+            {
+                service.RemoveForm(keyValue);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+        /// <summary>
+        /// 保存实体数据（新增、修改）
+        /// </summary>
+        /// <param name="entity">实体模型</param>
+        /// <returns></returns>
+        public void SaveForm(ExpensesEntity entity)
+        {
+            try
+            {
+                service.SaveForm(entity);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+        #endregion
+
+    }
+}
