@@ -5,7 +5,6 @@ using ObmeVex.Application.IService.CustomerManage;
 using ObmeVex.Application.Service.CustomerManage;
 using ObmeVex.Util.WebControl;
 using ObmeVex.Application.Code;
-using ObmeVex.Util.Extension;
 using ObmeVex.Application.WCF.Entity.Purchase;
 using ObmeVex.Application.WCF.Entity;
 

@@ -12,8 +12,6 @@ using System.Collections.Generic;
 using ObmeVex.Application.Entity.FactoryManage;
 using ObmeVex.Util.WebControl;
 using ObmeVex.Application.IService.FactoryManage;
-using ObmeVex.Cache.Factory;
-using ObmeVex.Cache;
 
 namespace ObmeVex.Application.Busines.FactoryManage
 {

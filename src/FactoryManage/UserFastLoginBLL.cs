@@ -9,7 +9,6 @@ using ObmeVex.Util;
 using ObmeVex.Util.WebControl;
 using ObmeVex.Application.WCF.Entity;
 using ObmeVex.Application.WCF.Entity.FactoryUser;
-using ObmeVex.Application.Busines.WCFBLL;
 
 namespace ObmeVex.Application.Busines.FactoryManage
 {

@@ -6,7 +6,6 @@ using ObmeVex.Application.Service.LogData;
 using ObmeVex.Application.WCF.Entity.ClientUser;
 using ObmeVex.Util.WebControl;
 using ObmeVex.Util;
-using ObmeVex.Application.Entity.BaseManage;
 using ObmeVex.Application.WCF.Entity.Client;
 
 namespace ObmeVex.Application.Busines.LogData

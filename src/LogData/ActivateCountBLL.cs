@@ -5,7 +5,6 @@ using ObmeVex.Application.IService.LogData;
 using ObmeVex.Application.Service.LogData;
 using ObmeVex.Util.WebControl;
 using ObmeVex.Util;
-using ObmeVex.Application.Entity.BaseManage;
 using ObmeVex.Application.WCF.Entity.Client;
 
 namespace ObmeVex.Application.Busines.LogData

@@ -1,0 +1,6 @@
+namespace ObmeVex.Application.Entity.CommonManage
+{
+    public class GroupByDefaultNavigationEntity
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ObmeVex.Application.Entity.CustomerManage
+{
+    [Table("BrandFactoryProductGoldTypeItem")]
+    public class BrandFactoryProductGoldTypeItemEntity
+    {
+        [Key]
+        public string BrandFactoryProductGoldTypeItemId { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace ObmeVex.Application.Entity.CustomerManage
+{
+    public class CartEntityExt
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ObmeVex.Application.Entity.CustomerManage
+{
+    [Table("CustomerBrand")]
+    public class CustomerBrandEntity
+    {
+        [Key]
+        public string CustomerBrandId { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ObmeVex.Application.Entity.CustomerManage
+{
+    [Table("CustomerIM")]
+    public class CustomerIMEntity
+    {
+        [Key]
+        public string CustomerIMId { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ObmeVex.Application.Entity.CustomerManage
+{
+    [Table("CustomerRate")]
+    public class CustomerRateEntity
+    {
+        [Key]
+        public string CustomerRateId { get; set; }
+    }
+}

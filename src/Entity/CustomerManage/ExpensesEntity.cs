@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ObmeVex.Application.Entity.CustomerManage
+{
+    [Table("Expenses")]
+    public class ExpensesEntity
+    {
+        [Key]
+        public string ExpensesId { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ObmeVex.Application.Entity.CustomerManage
+{
+    [Table("FactoryContact")]
+    public class FactoryContactEntity
+    {
+        [Key]
+        public string FactoryContactId { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ObmeVex.Application.Entity.CustomerManage
+{
+    [Table("FactoryProductCategory")]
+    public class FactoryProductCategoryEntity
+    {
+        [Key]
+        public string FactoryProductCategoryId { get; set; }
+    }
+}

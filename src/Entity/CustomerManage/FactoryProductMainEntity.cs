@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ObmeVex.Application.Entity.CustomerManage
+{
+    [Table("FactoryProductMain")]
+    public class FactoryProductMainEntity
+    {
+        [Key]
+        public string FactoryProductMainId { get; set; }
+    }
+}

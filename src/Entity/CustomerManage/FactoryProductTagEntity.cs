@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ObmeVex.Application.Entity.CustomerManage
+{
+    [Table("FactoryProductTag")]
+    public class FactoryProductTagEntity
+    {
+        [Key]
+        public string FactoryProductTagId { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ObmeVex.Application.Entity.CustomerManage
+{
+    [Table("OrderExpressEntry")]
+    public class OrderExpressEntryEntity
+    {
+        [Key]
+        public string OrderExpressEntryId { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ObmeVex.Application.Entity.CustomerManage
+{
+    [Table("OrderNote")]
+    public class OrderNoteEntity
+    {
+        [Key]
+        public string OrderNoteId { get; set; }
+    }
+}

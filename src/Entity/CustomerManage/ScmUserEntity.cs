@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ObmeVex.Application.Entity.CustomerManage
+{
+    [Table("ScmUser")]
+    public class ScmUserEntity
+    {
+        [Key]
+        public string ScmUserId { get; set; }
+    }
+}

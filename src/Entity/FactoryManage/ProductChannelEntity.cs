@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ObmeVex.Application.Entity.FactoryManage
+{
+    [Table("ProductChannel")]
+    public class ProductChannelEntity
+    {
+        [Key]
+        public string ProductChannelId { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ObmeVex.Application.Entity.FactoryManage
+{
+    [Table("ProductGoldTypeItem")]
+    public class ProductGoldTypeItemEntity
+    {
+        [Key]
+        public string ProductGoldTypeItemId { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ObmeVex.Application.Entity.FactoryManage
+{
+    [Table("ProductMainStone")]
+    public class ProductMainStoneEntity
+    {
+        [Key]
+        public string ProductMainStoneId { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ObmeVex.Application.Entity.FactoryManage
+{
+    [Table("ProductTagItem")]
+    public class ProductTagItemEntity
+    {
+        [Key]
+        public string ProductTagItemId { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace ObmeVex.Application.Entity.FactoryManage
+{
+    public class StaGoods
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ObmeVex.Application.Entity.ProductManage
+{
+    [Table("GoldTypeItem")]
+    public class GoldTypeItemEntity
+    {
+        [Key]
+        public string GoldTypeItemId { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ObmeVex.Application.Entity.ProductManage
+{
+    [Table("ImageAlbums")]
+    public class ImageAlbumsEntity
+    {
+        [Key]
+        public string ImageAlbumsId { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace ObmeVex.Application.Entity.ProductManage
+{
+    public class ProductAllData
+    {
+    }
+}

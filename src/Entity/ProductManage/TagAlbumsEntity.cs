@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ObmeVex.Application.Entity.ProductManage
+{
+    [Table("TagAlbums")]
+    public class TagAlbumsEntity
+    {
+        [Key]
+        public string TagAlbumsId { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+using ObmeVex.Application.Entity.CommonManage;
+
+namespace ObmeVex.Application.IService.CommonManage
+{
+    public interface IOSSService : IBaseService<OSSEntity>
+    {
+    }
+}

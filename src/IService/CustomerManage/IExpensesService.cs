@@ -1,0 +1,9 @@
+using ObmeVex.Application.Entity.CustomerManage;
+
+namespace ObmeVex.Application.IService.CustomerManage
+{
+    public interface IExpensesService : IBaseService<ExpensesEntity>
+    {
+        void SaveForm(ExpensesEntity entity);
+    }
+}

@@ -1,0 +1,8 @@
+using ObmeVex.Application.Entity.CustomerManage;
+
+namespace ObmeVex.Application.IService.CustomerManage
+{
+    public interface ITrailRecordService : IBaseService<TrailRecordEntity>
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using ObmeVex.Application.Entity.CommonManage;
+using ObmeVex.Application.IService.CommonManage;
+using System;
+using System.Data;
+
+namespace ObmeVex.Application.Service.CommonManage
+{
+    public class OutExcelService : BaseService<OutExcelEntity>, IOutExcelService
+    {
+        public System.Data.DataTable ExportTable(string strSql)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using ObmeVex.Application.Entity.CustomerManage;
+using ObmeVex.Application.IService.CustomerManage;
+using System;
+
+namespace ObmeVex.Application.Service.CustomerManage
+{
+    public class ExpensesService : BaseService<ExpensesEntity>, IExpensesService
+    {
+        public void SaveForm(ExpensesEntity entity)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

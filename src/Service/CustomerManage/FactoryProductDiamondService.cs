@@ -1,0 +1,15 @@
+using ObmeVex.Application.Entity.CustomerManage;
+using ObmeVex.Application.IService.CustomerManage;
+using System;
+using System.Collections.Generic;
+
+namespace ObmeVex.Application.Service.CustomerManage
+{
+    public class FactoryProductDiamondService : BaseService<FactoryProductDiamondEntity>, IFactoryProductDiamondService
+    {
+        public IEnumerable<FactoryProductDiamondEntity> GetList(string CustomerId, string FactoryId)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using ObmeVex.Application.Entity.CustomerManage;
+using ObmeVex.Application.IService.CustomerManage;
+using System;
+
+namespace ObmeVex.Application.Service.CustomerManage
+{
+    public class OrderExpressEntryService : BaseService<OrderExpressEntryEntity>, IOrderExpressEntryService
+    {
+    }
+}

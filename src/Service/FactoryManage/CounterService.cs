@@ -1,0 +1,10 @@
+using ObmeVex.Application.Entity.FactoryManage;
+using ObmeVex.Application.IService.FactoryManage;
+using System;
+
+namespace ObmeVex.Application.Service.FactoryManage
+{
+    public class CounterService : BaseService<CounterEntity>, ICounterService
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using ObmeVex.Application.Entity.FactoryManage;
+using ObmeVex.Application.IService.FactoryManage;
+using System;
+
+namespace ObmeVex.Application.Service.FactoryManage
+{
+    public class ProductTagService : BaseService<ProductTagEntity>, IProductTagService
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using ObmeVex.Application.Entity.ProductManage;
+using ObmeVex.Application.IService.ProductManage;
+using System;
+
+namespace ObmeVex.Application.Service.ProductManage
+{
+    public class MainStoneService : BaseService<MainStoneEntity>, IMainStoneService
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using ObmeVex.Application.Entity.ProductManage;
+using ObmeVex.Application.IService.ProductManage;
+using System;
+using System.Collections.Generic;
+
+namespace ObmeVex.Application.Service.ProductManage
+{
+    public class TagItemService : BaseService<TagItemEntity>, ITagItemService
+    {
+        public IEnumerable<TagItemEntity> GetList(List<string> listTagItemIds)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

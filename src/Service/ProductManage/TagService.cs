@@ -1,0 +1,15 @@
+using ObmeVex.Application.Entity.ProductManage;
+using ObmeVex.Application.IService.ProductManage;
+using System;
+using System.Collections.Generic;
+
+namespace ObmeVex.Application.Service.ProductManage
+{
+    public class TagService : BaseService<TagEntity>, ITagService
+    {
+        public IEnumerable<TagEntity> GetList(List<string> listTagIds)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace ObmeVex.Application.WCF.Entity.FactoryBase
+{
+    public class ReqFactoryAddStockAddress
+    {
+    }
+}

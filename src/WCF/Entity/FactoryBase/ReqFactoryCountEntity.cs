@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ObmeVex.Application.WCF.Entity.FactoryBase
+{
+    [Table("ReqFactoryCount")]
+    public class ReqFactoryCountEntity
+    {
+        [Key]
+        public string ReqFactoryCountId { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ObmeVex.Application.WCF.Entity.FactoryBase
+{
+    [Table("ReqFactoryProduct")]
+    public class ReqFactoryProductEntity
+    {
+        [Key]
+        public string ReqFactoryProductId { get; set; }
+    }
+}
