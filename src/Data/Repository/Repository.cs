@@ -54,7 +54,7 @@ namespace ObmeVex.Data.Repository
             db.Set<T>().Add(entity);
             return Save();
         }
-        public int Insert<T>(IEnumerable<T> entities) where T : class
+        public int Insert<T>(List<T> entities) where T : class
         {
             db.Set<T>().AddRange(entities);
             return Save();
@@ -75,7 +75,7 @@ namespace ObmeVex.Data.Repository
             }
             return Save();
         }
-        public int Update<T>(IEnumerable<T> entities) where T : class
+        public int Update<T>(List<T> entities) where T : class
         {
             int count = 0;
             foreach (T entity in entities)
@@ -89,7 +89,7 @@ namespace ObmeVex.Data.Repository
             db.Set<T>().Remove(entity);
             return Save();
         }
-        public int Delete<T>(IEnumerable<T> entities) where T : class
+        public int Delete<T>(List<T> entities) where T : class
         {
             db.Set<T>().RemoveRange(entities);
             return Save();

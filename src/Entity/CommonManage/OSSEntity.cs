@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -8,5 +9,8 @@ namespace ObmeVex.Application.Entity.CommonManage
     {
         [Key]
         public string OSSId { get; set; }
+        public string FileName { get; set; }
+        public string FileType { get; set; }
+        public DateTime? CreateDate { get; set; }
     }
 }

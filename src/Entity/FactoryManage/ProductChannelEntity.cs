@@ -8,5 +8,6 @@ namespace ObmeVex.Application.Entity.FactoryManage
     {
         [Key]
         public string ProductChannelId { get; set; }
+        public string ChannelName { get; set; }
     }
 }

@@ -1,12 +1,13 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
+using System;
 
 namespace ObmeVex.Application.WCF.Entity.Client
 {
-    [Table("ReqClientReport")]
-    public class ReqClientReportEntity
+    /// <summary>
+    /// 客户报表参数：调用者客户与日期范围
+    /// </summary>
+    public class ReqClientReportEntity : WcfBaseEntity
     {
-        [Key]
-        public string ReqClientReportId { get; set; }
+        public DateTime? StartTime { get; set; }
+        public DateTime? EndTime { get; set; }
     }
 }
