@@ -8,5 +8,9 @@ namespace ObmeVex.Application.Entity.CustomerManage
     {
         [Key]
         public string BrandFactoryProductIdId { get; set; }
+        public string BrandId { get; set; }
+        public string FactoryId { get; set; }
+        public string ProductId { get; set; }
+        public string Barcode { get; set; }
     }
 }

@@ -8,5 +8,8 @@ namespace ObmeVex.Application.Entity.CustomerManage
     {
         [Key]
         public string BrandGoldFeeId { get; set; }
+        public string BrandId { get; set; }
+        public string FactoryId { get; set; }
+        public decimal? GoldFee { get; set; }
     }
 }

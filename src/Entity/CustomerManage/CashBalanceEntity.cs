@@ -8,5 +8,7 @@ namespace ObmeVex.Application.Entity.CustomerManage
     {
         [Key]
         public string CashBalanceId { get; set; }
+        public string CustomerId { get; set; }
+        public decimal? Balance { get; set; }
     }
 }

@@ -8,5 +8,7 @@ namespace ObmeVex.Application.Entity.CustomerManage
     {
         [Key]
         public string OrderExpressId { get; set; }
+        public string OrderId { get; set; }
+        public string ExpressNo { get; set; }
     }
 }

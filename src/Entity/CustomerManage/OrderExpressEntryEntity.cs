@@ -8,5 +8,7 @@ namespace ObmeVex.Application.Entity.CustomerManage
     {
         [Key]
         public string OrderExpressEntryId { get; set; }
+        public string OrderExpressId { get; set; }
+        public string OrderEntryId { get; set; }
     }
 }

@@ -8,5 +8,7 @@ namespace ObmeVex.Application.Entity.CustomerManage
     {
         [Key]
         public string ScmUserId { get; set; }
+        public string FullName { get; set; }
+        public int? State { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -8,5 +9,8 @@ namespace ObmeVex.Application.Entity.CustomerManage
     {
         [Key]
         public string TrailRecordId { get; set; }
+        public string ObjectId { get; set; }
+        public string TrailContent { get; set; }
+        public DateTime? CreateDate { get; set; }
     }
 }

@@ -8,5 +8,8 @@ namespace ObmeVex.Application.Entity.ProductManage
     {
         [Key]
         public string GoldTypeItemId { get; set; }
+        public string ParentId { get; set; }
+        public string ItemName { get; set; }
+        public int? SortCode { get; set; }
     }
 }

@@ -8,5 +8,7 @@ namespace ObmeVex.Application.Entity.ProductManage
     {
         [Key]
         public string ImageAlbumsId { get; set; }
+        public string ProductId { get; set; }
+        public string ImageUrl { get; set; }
     }
 }

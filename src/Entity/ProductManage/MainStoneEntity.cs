@@ -8,5 +8,6 @@ namespace ObmeVex.Application.Entity.ProductManage
     {
         [Key]
         public string MainStoneId { get; set; }
+        public string StoneName { get; set; }
     }
 }

@@ -8,5 +8,8 @@ namespace ObmeVex.Application.Entity.ProductManage
     {
         [Key]
         public string TagAlbumsId { get; set; }
+        public string ProductId { get; set; }
+        public string TagId { get; set; }
+        public string TagItemId { get; set; }
     }
 }

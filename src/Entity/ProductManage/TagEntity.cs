@@ -8,5 +8,6 @@ namespace ObmeVex.Application.Entity.ProductManage
     {
         [Key]
         public string TagId { get; set; }
+        public string TagName { get; set; }
     }
 }

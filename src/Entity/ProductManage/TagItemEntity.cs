@@ -8,5 +8,7 @@ namespace ObmeVex.Application.Entity.ProductManage
     {
         [Key]
         public string TagItemId { get; set; }
+        public string TagId { get; set; }
+        public string ItemName { get; set; }
     }
 }

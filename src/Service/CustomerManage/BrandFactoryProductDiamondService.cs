@@ -1,6 +1,5 @@
 using ObmeVex.Application.Entity.CustomerManage;
 using ObmeVex.Application.IService.CustomerManage;
-using System;
 using System.Collections.Generic;
 
 namespace ObmeVex.Application.Service.CustomerManage
@@ -9,12 +8,12 @@ namespace ObmeVex.Application.Service.CustomerManage
     {
         public IEnumerable<BrandFactoryProductDiamondEntity> GetList(string BrandId, string CustomerId)
         {
-            throw new NotImplementedException();
+            return BaseRepository().FindList<BrandFactoryProductDiamondEntity>(t => t.BrandId == BrandId && t.CustomerId == CustomerId);
         }
 
         public BrandFactoryProductDiamondEntity GetEntity(string factoryId, string brandId)
         {
-            throw new NotImplementedException();
+            return BaseRepository().FindEntity<BrandFactoryProductDiamondEntity>(t => t.FactoryId == factoryId && t.BrandId == brandId);
         }
     }
 }

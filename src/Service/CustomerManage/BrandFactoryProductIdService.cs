@@ -1,8 +1,8 @@
 using ObmeVex.Application.Entity.CustomerManage;
 using ObmeVex.Application.Entity.ProductManage;
 using ObmeVex.Application.IService.CustomerManage;
-using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace ObmeVex.Application.Service.CustomerManage
 {
@@ -10,7 +10,8 @@ namespace ObmeVex.Application.Service.CustomerManage
     {
         public IEnumerable<ProductAndBarcode> GetHaveBarcodes(string BrandId, string FactoryId)
         {
-            throw new NotImplementedException();
+            return BaseRepository().IQueryable<BrandFactoryProductIdEntity>(t => t.BrandId == BrandId && t.FactoryId == FactoryId)
+                .Select(t => new ProductAndBarcode { ProductId = t.ProductId, Barcode = t.Barcode }).ToList();
         }
     }
 }

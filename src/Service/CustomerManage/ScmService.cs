@@ -1,6 +1,5 @@
 using ObmeVex.Application.Entity.CustomerManage;
 using ObmeVex.Application.IService.CustomerManage;
-using System;
 
 namespace ObmeVex.Application.Service.CustomerManage
 {
@@ -8,7 +7,7 @@ namespace ObmeVex.Application.Service.CustomerManage
     {
         public void UpdateState(string keyValue, int State)
         {
-            throw new NotImplementedException();
+            BaseRepository().Update(new ScmEntity { ScmId = keyValue, State = State });
         }
     }
 }

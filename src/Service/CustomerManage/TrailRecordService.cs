@@ -1,7 +1,7 @@
 using ObmeVex.Application.Entity.CustomerManage;
 using ObmeVex.Application.IService.CustomerManage;
-using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace ObmeVex.Application.Service.CustomerManage
 {
@@ -9,7 +9,7 @@ namespace ObmeVex.Application.Service.CustomerManage
     {
         public override List<TrailRecordEntity> GetList(string objectId)
         {
-            throw new NotImplementedException();
+            return BaseRepository().IQueryable<TrailRecordEntity>(t => t.ObjectId == objectId).OrderByDescending(t => t.CreateDate).ToList();
         }
     }
 }

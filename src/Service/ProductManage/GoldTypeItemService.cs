@@ -1,7 +1,7 @@
 using ObmeVex.Application.Entity.ProductManage;
 using ObmeVex.Application.IService.ProductManage;
-using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace ObmeVex.Application.Service.ProductManage
 {
@@ -9,7 +9,12 @@ namespace ObmeVex.Application.Service.ProductManage
     {
         public IEnumerable<ExtGoldTypeItemEntity> GetListAndGoldType(string queryJson)
         {
-            throw new NotImplementedException();
+            // 金料成色及其所属金料（上级）
+            var all = BaseRepository().FindList<GoldTypeItemEntity>();
+            return from item in Filter(all, queryJson)
+                   join type in all on item.ParentId equals type.GoldTypeItemId
+                   orderby item.SortCode
+                   select new ExtGoldTypeItemEntity { GoldTypeItemId = item.GoldTypeItemId, ItemName = item.ItemName, GoldTypeId = type.GoldTypeItemId, GoldTypeName = type.ItemName };
         }
     }
 }

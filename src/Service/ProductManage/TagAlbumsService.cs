@@ -1,7 +1,7 @@
 using ObmeVex.Application.Entity.ProductManage;
 using ObmeVex.Application.IService.ProductManage;
-using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace ObmeVex.Application.Service.ProductManage
 {
@@ -9,7 +9,8 @@ namespace ObmeVex.Application.Service.ProductManage
     {
         public IEnumerable<TagAlbumsEntity> GetListByIds(string stringProductIds)
         {
-            throw new NotImplementedException();
+            var ids = stringProductIds.Split(',');
+            return BaseRepository().FindList<TagAlbumsEntity>(t => ids.Contains(t.ProductId));
         }
     }
 }

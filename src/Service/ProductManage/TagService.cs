@@ -1,7 +1,7 @@
 using ObmeVex.Application.Entity.ProductManage;
 using ObmeVex.Application.IService.ProductManage;
-using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace ObmeVex.Application.Service.ProductManage
 {
@@ -9,7 +9,7 @@ namespace ObmeVex.Application.Service.ProductManage
     {
         public IEnumerable<TagEntity> GetList(List<string> listTagIds)
         {
-            throw new NotImplementedException();
+            return BaseRepository().FindList<TagEntity>(t => listTagIds.Contains(t.TagId));
         }
     }
 }
