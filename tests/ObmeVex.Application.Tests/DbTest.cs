@@ -1,3 +1,4 @@
+using Microsoft.Data.Sqlite;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -5,13 +6,21 @@ using Xunit;
 namespace ObmeVex.Application.Tests
 {
     /// <summary>
-    /// Every test gets its own empty SQLite file through OBMEVEX_DB.
+    /// Every test gets its own empty SQLite file through OBMEVEX_DB, deleted after the test.
     /// </summary>
-    public abstract class DbTest
+    public abstract class DbTest : IDisposable
     {
+        private readonly string dbPath = Path.Combine(Path.GetTempPath(), "obmevex-test-" + Guid.NewGuid().ToString("N") + ".db");
+
         protected DbTest()
         {
-            Environment.SetEnvironmentVariable("OBMEVEX_DB", Path.Combine(Path.GetTempPath(), "obmevex-test-" + Guid.NewGuid().ToString("N") + ".db"));
+            Environment.SetEnvironmentVariable("OBMEVEX_DB", dbPath);
+        }
+
+        public void Dispose()
+        {
+            SqliteConnection.ClearAllPools();
+            File.Delete(dbPath);
         }
     }
 }
