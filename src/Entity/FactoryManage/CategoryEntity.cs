@@ -8,5 +8,9 @@ namespace ObmeVex.Application.Entity.FactoryManage
     {
         [Key]
         public string CategoryId { get; set; }
+        /// <summary>
+        /// 审核状态：0 待审核
+        /// </summary>
+        public int? ExamineState { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -8,5 +9,9 @@ namespace ObmeVex.Application.Entity.FactoryManage
     {
         [Key]
         public string FactoryOrderPurchaseId { get; set; }
+        public string FactoryId { get; set; }
+        public string CustomerId { get; set; }
+        public int? State { get; set; }
+        public DateTime? CreateDate { get; set; }
     }
 }

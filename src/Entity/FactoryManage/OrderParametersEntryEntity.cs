@@ -8,5 +8,7 @@ namespace ObmeVex.Application.Entity.FactoryManage
     {
         [Key]
         public string OrderParametersEntryId { get; set; }
+        public string OrderParametersId { get; set; }
+        public string ProductId { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace ObmeVex.Application.Entity.FactoryManage
     {
         [Key]
         public string OrderPurchaseEntryId { get; set; }
+        public string FactoryOrderPurchaseId { get; set; }
     }
 }

@@ -9,5 +9,6 @@ namespace ObmeVex.Application.Entity.FactoryManage
         [Key]
         public string ProductChannelId { get; set; }
         public string ChannelName { get; set; }
+        public string FactoryId { get; set; }
     }
 }

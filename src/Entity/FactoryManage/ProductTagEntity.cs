@@ -8,5 +8,7 @@ namespace ObmeVex.Application.Entity.FactoryManage
     {
         [Key]
         public string ProductTagId { get; set; }
+        public string FactoryId { get; set; }
+        public string TagName { get; set; }
     }
 }

@@ -8,5 +8,7 @@ namespace ObmeVex.Application.Entity.FactoryManage
     {
         [Key]
         public string ProductTagItemId { get; set; }
+        public string ProductTagId { get; set; }
+        public string TagItemName { get; set; }
     }
 }

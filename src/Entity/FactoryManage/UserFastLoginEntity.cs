@@ -8,5 +8,10 @@ namespace ObmeVex.Application.Entity.FactoryManage
     {
         [Key]
         public string UserFastLoginId { get; set; }
+        /// <summary>
+        /// 快速登录组的用户名
+        /// </summary>
+        public string UserName { get; set; }
+        public string UserContactId { get; set; }
     }
 }

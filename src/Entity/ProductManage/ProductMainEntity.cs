@@ -8,5 +8,10 @@ namespace ObmeVex.Application.Entity.ProductManage
     {
         [Key]
         public string ProductMainId { get; set; }
+        public string FactoryId { get; set; }
+        /// <summary>
+        /// 审核状态：0 待审核
+        /// </summary>
+        public int? ExamineState { get; set; }
     }
 }

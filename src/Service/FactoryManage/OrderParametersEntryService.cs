@@ -1,8 +1,10 @@
 using ObmeVex.Application.Entity.FactoryManage;
 using ObmeVex.Application.IService.FactoryManage;
 using ObmeVex.Application.WCF.Entity.FactoryBase;
+using ObmeVex.Data.Repository;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace ObmeVex.Application.Service.FactoryManage
 {
@@ -10,12 +12,23 @@ namespace ObmeVex.Application.Service.FactoryManage
     {
         public OrderParametersEntryEntity GetEntityByProductId(string keyValue)
         {
-            throw new NotImplementedException();
+            return BaseRepository().FindEntity<OrderParametersEntryEntity>(t => t.ProductId == keyValue);
         }
 
+        /// <summary>
+        /// 每个商品的订单参数替换为新的一行
+        /// </summary>
         public void Save(List<OrderParametersEntry> data)
         {
-            throw new NotImplementedException();
+            using (var db = new Repository().BeginTrans())
+            {
+                foreach (var item in data)
+                {
+                    db.Delete<OrderParametersEntryEntity>(t => t.ProductId == item.ProductId);
+                    db.Insert(Create(new OrderParametersEntryEntity { ProductId = item.ProductId, OrderParametersId = item.OrderParametersId }));
+                }
+                db.Commit();
+            }
         }
     }
 }

@@ -1,5 +1,7 @@
 using ObmeVex.Application.Entity.FactoryManage;
 using ObmeVex.Application.IService.FactoryManage;
+using ObmeVex.Data.Repository;
+using ObmeVex.Util.WebControl;
 using System;
 using System.Collections.Generic;
 
@@ -7,19 +9,30 @@ namespace ObmeVex.Application.Service.FactoryManage
 {
     public class OrderParametersService : BaseService<OrderParametersEntity>, IOrderParametersService
     {
-        public override List<OrderParametersEntity> GetList(string FactoryId)
+        public override List<OrderParametersEntity> GetPageList(Pagination pagination, string queryJson)
         {
-            throw new NotImplementedException();
+            return Repository.FindList(base.GetList(queryJson), pagination);
         }
 
+        /// <summary>
+        /// 厂商的全部订单参数
+        /// </summary>
+        public override List<OrderParametersEntity> GetList(string FactoryId)
+        {
+            return BaseRepository().FindList<OrderParametersEntity>(t => t.FactoryId == FactoryId);
+        }
+
+        /// <summary>
+        /// 厂商某系列某品类下未停用的订单参数
+        /// </summary>
         public IEnumerable<OrderParametersEntity> GetList(string FactoryId, string ChannelId, string CategoryId)
         {
-            throw new NotImplementedException();
+            return BaseRepository().FindList<OrderParametersEntity>(t => t.FactoryId == FactoryId && t.ChannelId == ChannelId && t.CategoryId == CategoryId && t.State != 0);
         }
 
         public void UpdateState(string keyValue, int State)
         {
-            throw new NotImplementedException();
+            BaseRepository().Update(new OrderParametersEntity { OrderParametersId = keyValue, State = State });
         }
     }
 }

@@ -1,6 +1,8 @@
 namespace ObmeVex.Application.WCF.Entity.FactoryBase
 {
-    public class ReqFactoryGetOrderPurchaseList
+    public class ReqFactoryGetOrderPurchaseList : WcfBaseEntity
     {
+        public string FactoryId { get; set; }
+        public int? State { get; set; }
     }
 }
