@@ -11,5 +11,9 @@ namespace ObmeVex.Application.Entity.ProductManage
         public string ParentId { get; set; }
         public string ItemName { get; set; }
         public int? SortCode { get; set; }
+        /// <summary>
+        /// 审核状态：0 待审核
+        /// </summary>
+        public int? ExamineState { get; set; }
     }
 }
