@@ -8,5 +8,7 @@ namespace ObmeVex.Application.Entity.CustomerManage
     {
         [Key]
         public string BrandFactoryProductGoldTypeItemId { get; set; }
+        public string BrandId { get; set; }
+        public string FactoryId { get; set; }
     }
 }

@@ -8,5 +8,9 @@ namespace ObmeVex.Application.Entity.CustomerManage
     {
         [Key]
         public string FactoryProductChannelId { get; set; }
+        public string CustomerId { get; set; }
+        public string FactoryId { get; set; }
+        public string ChannelId { get; set; }
+        public decimal? Discount { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace ObmeVex.Application.Entity.FactoryManage
     {
         [Key]
         public string ManufacturersId { get; set; }
+        public string FullName { get; set; }
     }
 }

@@ -1,6 +1,5 @@
 using ObmeVex.Application.Entity.CustomerManage;
 using ObmeVex.Application.IService.CustomerManage;
-using System;
 using System.Collections.Generic;
 
 namespace ObmeVex.Application.Service.CustomerManage
@@ -9,12 +8,12 @@ namespace ObmeVex.Application.Service.CustomerManage
     {
         public IEnumerable<FactoryProductGoldTypeItemEntity> GetList(string CustomerId, string FactoryId = null)
         {
-            throw new NotImplementedException();
+            return BaseRepository().FindList<FactoryProductGoldTypeItemEntity>(t => t.CustomerId == CustomerId && (string.IsNullOrEmpty(FactoryId) || t.FactoryId == FactoryId));
         }
 
         public IEnumerable<FactoryProductGoldTypeItemEntity> GetListGoldTypeItem(string queryJson)
         {
-            throw new NotImplementedException();
+            return base.GetList(queryJson);
         }
     }
 }

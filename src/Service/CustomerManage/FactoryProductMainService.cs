@@ -1,6 +1,5 @@
 using ObmeVex.Application.Entity.CustomerManage;
 using ObmeVex.Application.IService.CustomerManage;
-using System;
 using System.Collections.Generic;
 
 namespace ObmeVex.Application.Service.CustomerManage
@@ -9,7 +8,7 @@ namespace ObmeVex.Application.Service.CustomerManage
     {
         public IEnumerable<FactoryProductMainEntity> GetList(string CustomerId, string FactoryId)
         {
-            throw new NotImplementedException();
+            return BaseRepository().FindList<FactoryProductMainEntity>(t => t.CustomerId == CustomerId && t.FactoryId == FactoryId);
         }
     }
 }

@@ -1,12 +1,10 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
-
 namespace ObmeVex.Application.WCF.Entity.Client
 {
-    [Table("ReqClientGetListFactoryProduct")]
-    public class ReqClientGetListFactoryProductEntity
+    /// <summary>
+    /// 客户工厂列表参数：调用者客户，工厂名称（包含）
+    /// </summary>
+    public class ReqClientGetListFactoryProductEntity : WcfBaseEntity
     {
-        [Key]
-        public string ReqClientGetListFactoryProductId { get; set; }
+        public string FactoryName { get; set; }
     }
 }

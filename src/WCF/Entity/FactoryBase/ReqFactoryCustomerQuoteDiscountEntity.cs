@@ -1,12 +1,12 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
-
 namespace ObmeVex.Application.WCF.Entity.FactoryBase
 {
-    [Table("ReqFactoryCustomerQuoteDiscount")]
+    /// <summary>
+    /// 客户工厂报价折扣
+    /// </summary>
     public class ReqFactoryCustomerQuoteDiscountEntity
     {
-        [Key]
-        public string ReqFactoryCustomerQuoteDiscountId { get; set; }
+        public string CustomerId { get; set; }
+        public string FactoryId { get; set; }
+        public decimal? Discount { get; set; }
     }
 }

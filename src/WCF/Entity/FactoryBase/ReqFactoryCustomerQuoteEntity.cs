@@ -1,12 +1,10 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
-
 namespace ObmeVex.Application.WCF.Entity.FactoryBase
 {
-    [Table("ReqFactoryCustomerQuote")]
-    public class ReqFactoryCustomerQuoteEntity
+    /// <summary>
+    /// 询价单选择工厂参数：客户，工厂名称（包含）
+    /// </summary>
+    public class ReqFactoryCustomerQuoteEntity : WcfBaseEntity
     {
-        [Key]
-        public string ReqFactoryCustomerQuoteId { get; set; }
+        public string FactoryName { get; set; }
     }
 }
