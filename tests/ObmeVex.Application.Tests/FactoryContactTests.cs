@@ -69,7 +69,7 @@ namespace ObmeVex.Application.Tests
             Assert.Equal(2, channelList.GetList("{\"BrandId\":\"b1\"}").Count(t => t.FactoryId == "f1"));
             Assert.Equal("b1", new BrandFactoryProductIdBLL().GetList(null).Single().BrandId);
 
-            // 再次保存以新列表替换本联系的行，不动其他联系
+            // saving again replaces this contact's rows and leaves the other contact's
             bll.SaveBrandFactoryBase(new ListBrandFactoryBase
             {
                 BrandFactoryContact = new BrandFactoryContactEntity(),
