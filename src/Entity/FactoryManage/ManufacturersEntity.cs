@@ -20,6 +20,5 @@ namespace ObmeVex.Application.Entity.FactoryManage
         /// 开启状态：1 开启 0 关闭
         /// </summary>
         public int? OpenState { get; set; }
-        public string FullName { get; set; }
     }
 }
