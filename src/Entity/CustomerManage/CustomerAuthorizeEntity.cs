@@ -8,5 +8,6 @@ namespace ObmeVex.Application.Entity.CustomerManage
     {
         [Key]
         public string CustomerAuthorizeId { get; set; }
+        public string CustomerGroupId { get; set; }
     }
 }

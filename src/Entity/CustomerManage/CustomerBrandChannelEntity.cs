@@ -8,5 +8,6 @@ namespace ObmeVex.Application.Entity.CustomerManage
     {
         [Key]
         public string CustomerBrandChannelId { get; set; }
+        public string CustomerBrandId { get; set; }
     }
 }

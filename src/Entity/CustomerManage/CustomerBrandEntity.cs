@@ -8,5 +8,6 @@ namespace ObmeVex.Application.Entity.CustomerManage
     {
         [Key]
         public string CustomerBrandId { get; set; }
+        public string CustomerId { get; set; }
     }
 }

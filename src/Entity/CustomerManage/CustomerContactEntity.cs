@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -8,5 +9,11 @@ namespace ObmeVex.Application.Entity.CustomerManage
     {
         [Key]
         public string CustomerContactId { get; set; }
+        public string CustomerId { get; set; }
+        public string UserName { get; set; }
+        public string UserPassword { get; set; }
+        public string Secretkey { get; set; }
+        public int? State { get; set; }
+        public DateTime? CreateDate { get; set; }
     }
 }

@@ -11,5 +11,10 @@ namespace ObmeVex.Application.Entity.CustomerManage
         public string ParentId { get; set; }
         public int Layer { get; set; }
         public string ClassList { get; set; }
+        public string EnCode { get; set; }
+        public string FullName { get; set; }
+        public int? State { get; set; }
+        public int? CheckMark { get; set; }
+        public string RegUrl { get; set; }
     }
 }

@@ -8,5 +8,7 @@ namespace ObmeVex.Application.Entity.CustomerManage
     {
         [Key]
         public string CustomerGroupId { get; set; }
+        public string CustomerId { get; set; }
+        public string FullName { get; set; }
     }
 }

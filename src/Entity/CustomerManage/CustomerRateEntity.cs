@@ -8,5 +8,7 @@ namespace ObmeVex.Application.Entity.CustomerManage
     {
         [Key]
         public string CustomerRateId { get; set; }
+        public string CustomerId { get; set; }
+        public decimal? Rate { get; set; }
     }
 }

@@ -10,7 +10,7 @@ namespace ObmeVex.Application.Service.CustomerManage
     {
         public IEnumerable<CustomerAddressEntity> GetList(ReqClientAddressEntity queryJson)
         {
-            throw new NotImplementedException();
+            return BaseRepository().FindList<CustomerAddressEntity>(t => t.CustomerId == queryJson.CustomerId);
         }
     }
 }

@@ -7,9 +7,17 @@ namespace ObmeVex.Application.Service.CustomerManage
 {
     public class CustomerBrandService : BaseService<CustomerBrandEntity>, ICustomerBrandService
     {
+        // 一个事务保存品牌并以 list 替换其渠道
         public void SaveBrands(string keyValue, CustomerBrandEntity entity, List<CustomerBrandChannelEntity> list)
         {
-            throw new NotImplementedException();
+            using (var db = BaseRepository().BeginTrans())
+            {
+                keyValue = SaveForm(db, keyValue, entity);
+                db.Delete<CustomerBrandChannelEntity>(t => t.CustomerBrandId == keyValue);
+                list.ForEach(t => { t.CustomerBrandId = keyValue; t.CustomerBrandChannelId ??= Guid.NewGuid().ToString(); });
+                db.Insert(list);
+                db.Commit();
+            }
         }
     }
 }

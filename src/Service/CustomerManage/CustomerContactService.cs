@@ -2,9 +2,11 @@ using ObmeVex.Application.Entity.CustomerManage;
 using ObmeVex.Application.IService.CustomerManage;
 using ObmeVex.Application.WCF.Entity;
 using ObmeVex.Application.WCF.Entity.ClientUser;
+using ObmeVex.Util;
 using ObmeVex.Util.WebControl;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace ObmeVex.Application.Service.CustomerManage
 {
@@ -12,32 +14,54 @@ namespace ObmeVex.Application.Service.CustomerManage
     {
         public IEnumerable<CustomerContactEntity> GetPageList(Pagination pagination, ReqClientGetListUserEntity entity)
         {
-            throw new NotImplementedException();
+            return BaseRepository().FindList<CustomerContactEntity>(t => t.CustomerId == entity.CustomerId, pagination);
+        }
+
+        public override string SaveForm(string keyValue, CustomerContactEntity entity)
+        {
+            return base.SaveForm(keyValue, Encrypt(entity));
+        }
+
+        /// <summary>
+        /// 密码以新密钥 DES 加密；已有 Secretkey 的视为已加密
+        /// </summary>
+        public static CustomerContactEntity Encrypt(CustomerContactEntity entity)
+        {
+            if (entity.UserPassword != null && entity.Secretkey == null)
+            {
+                entity.Secretkey = Guid.NewGuid().ToString("N");
+                entity.UserPassword = DESEncrypt.Encrypt(entity.UserPassword, entity.Secretkey);
+            }
+            return entity;
         }
 
         public void UpdateState(string keyValue, int State)
         {
-            throw new NotImplementedException();
+            BaseRepository().Update(new CustomerContactEntity { CustomerContactId = keyValue, State = State });
         }
 
         public CustomerContactEntity UserLogin(CustomerContactEntity entity)
         {
-            throw new NotImplementedException();
+            var user = BaseRepository().FindEntity<CustomerContactEntity>(t => t.UserName == entity.UserName);
+            return user != null && user.UserPassword == DESEncrypt.Encrypt(entity.UserPassword, user.Secretkey) ? user : null;
         }
 
+        // 账号是否已被其他联系人使用
         public bool UserCheck(CustomerContactEntity entity)
         {
-            throw new NotImplementedException();
+            return BaseRepository().IQueryable<CustomerContactEntity>(t => t.UserName == entity.UserName && t.CustomerContactId != entity.CustomerContactId).Any();
         }
 
         public IEnumerable<CustomerContactEntity> GetList(WcfBaseEntity data)
         {
-            throw new NotImplementedException();
+            return BaseRepository().FindList<CustomerContactEntity>(t => t.CustomerId == data.CustomerId);
         }
 
+        // 该客户及其下级客户的Id
         public IEnumerable<string> GetManageList(string CustomerId)
         {
-            throw new NotImplementedException();
+            var service = new CustomerService();
+            return service.GetManageList(service.GetEntity(CustomerId).ClassList).Select(t => t.CustomerId).ToList();
         }
     }
 }

@@ -1,3 +1,4 @@
+using Newtonsoft.Json;
 using ObmeVex.Application.Code;
 using ObmeVex.Application.Entity.CustomerManage;
 using ObmeVex.Application.IService.CustomerManage;
@@ -5,6 +6,7 @@ using ObmeVex.Application.WCF.Entity.ClientUser;
 using ObmeVex.Util.WebControl;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace ObmeVex.Application.Service.CustomerManage
 {
@@ -12,22 +14,36 @@ namespace ObmeVex.Application.Service.CustomerManage
     {
         public IEnumerable<CustomerGroupEntity> GetPageList(Pagination pagination, ReqClientGetListCustomerGroupEntity queryJson)
         {
-            throw new NotImplementedException();
+            return BaseRepository().FindList<CustomerGroupEntity>(t => t.CustomerId == queryJson.CustomerId, pagination);
         }
 
+        // 按实体中填写的字段筛选
         public IEnumerable<CustomerGroupEntity> GetList(CustomerGroupEntity entity)
         {
-            throw new NotImplementedException();
+            return GetList(JsonConvert.SerializeObject(entity, new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore }));
         }
 
+        /// <summary>
+        /// 一个事务保存客户组及其授权，新增的授权归入该组
+        /// </summary>
         public void Save(string keyValue, CustomerGroupEntity entity, Dictionary<OperationType, List<CustomerAuthorizeEntity>> dicList)
         {
-            throw new NotImplementedException();
+            using (var db = BaseRepository().BeginTrans())
+            {
+                keyValue = SaveForm(db, keyValue, entity);
+                if (dicList != null && dicList.TryGetValue(OperationType.Add, out var list))
+                {
+                    list.ForEach(t => { t.CustomerGroupId = keyValue; t.CustomerAuthorizeId ??= Guid.NewGuid().ToString(); });
+                }
+                Save(db, dicList);
+                db.Commit();
+            }
         }
 
+        // 同一客户下是否已有同名客户组
         public bool CheckCustomerGroup(CustomerGroupEntity entity)
         {
-            throw new NotImplementedException();
+            return BaseRepository().IQueryable<CustomerGroupEntity>(t => t.CustomerId == entity.CustomerId && t.FullName == entity.FullName && t.CustomerGroupId != entity.CustomerGroupId).Any();
         }
     }
 }

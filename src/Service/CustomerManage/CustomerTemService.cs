@@ -4,6 +4,7 @@ using ObmeVex.Application.WCF.Entity.Client;
 using ObmeVex.Util.WebControl;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace ObmeVex.Application.Service.CustomerManage
 {
@@ -11,17 +12,22 @@ namespace ObmeVex.Application.Service.CustomerManage
     {
         public IEnumerable<CustomerTemEntity> GetPageList(Pagination pagination, ReqClientGetListCustomerTemEntity data)
         {
-            throw new NotImplementedException();
+            return BaseRepository().FindList<CustomerTemEntity>(t => t.CustomerId == data.CustomerId, pagination);
         }
 
+        // 公司名称或手机号已申请过
         public bool ExistTemFullName(string fullName, string mobile)
         {
-            throw new NotImplementedException();
+            return BaseRepository().IQueryable<CustomerTemEntity>(t => t.FullName == fullName || t.Mobile == mobile).Any();
         }
 
+        // 报表客户在日期范围内每日的注册数
         public IEnumerable<ResRpRegisterCountEntity> GetRpRegisterCount(ReqClientReportEntity data)
         {
-            throw new NotImplementedException();
+            DateTime start = data.StartTime?.Date ?? DateTime.MinValue, end = data.EndTime?.Date.AddDays(1) ?? DateTime.MaxValue;
+            return BaseRepository().FindList<CustomerTemEntity>(t => t.CustomerId == data.CustomerId && t.CreateDate >= start && t.CreateDate < end)
+                .GroupBy(t => t.CreateDate.Value.Date).OrderBy(t => t.Key)
+                .Select(t => new ResRpRegisterCountEntity { Date = t.Key, Count = t.Count() }).ToList();
         }
     }
 }

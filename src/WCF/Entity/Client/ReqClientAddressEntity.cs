@@ -1,12 +1,9 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
-
 namespace ObmeVex.Application.WCF.Entity.Client
 {
-    [Table("ReqClientAddress")]
-    public class ReqClientAddressEntity
+    /// <summary>
+    /// 调用者客户的收货地址列表
+    /// </summary>
+    public class ReqClientAddressEntity : WcfBaseEntity
     {
-        [Key]
-        public string ReqClientAddressId { get; set; }
     }
 }

@@ -1,12 +1,9 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
-
 namespace ObmeVex.Application.WCF.Entity.Client
 {
-    [Table("ReqClientGetListCustomerTem")]
-    public class ReqClientGetListCustomerTemEntity
+    /// <summary>
+    /// 调用者客户的注册申请列表
+    /// </summary>
+    public class ReqClientGetListCustomerTemEntity : WcfBaseEntity
     {
-        [Key]
-        public string ReqClientGetListCustomerTemId { get; set; }
     }
 }

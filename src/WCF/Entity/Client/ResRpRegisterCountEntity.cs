@@ -1,12 +1,13 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
+using System;
 
 namespace ObmeVex.Application.WCF.Entity.Client
 {
-    [Table("ResRpRegisterCount")]
+    /// <summary>
+    /// 每日注册数
+    /// </summary>
     public class ResRpRegisterCountEntity
     {
-        [Key]
-        public string ResRpRegisterCountId { get; set; }
+        public DateTime Date { get; set; }
+        public int Count { get; set; }
     }
 }

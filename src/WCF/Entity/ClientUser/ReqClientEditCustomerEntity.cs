@@ -1,12 +1,14 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
-
 namespace ObmeVex.Application.WCF.Entity.ClientUser
 {
-    [Table("ReqClientEditCustomer")]
+    /// <summary>
+    /// 客户查询：按填写的字段筛选
+    /// </summary>
     public class ReqClientEditCustomerEntity
     {
-        [Key]
-        public string ReqClientEditCustomerId { get; set; }
+        public string CustomerId { get; set; }
+        public string ParentId { get; set; }
+        public string EnCode { get; set; }
+        public string FullName { get; set; }
+        public int? State { get; set; }
     }
 }

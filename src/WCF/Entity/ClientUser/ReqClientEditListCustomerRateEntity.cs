@@ -1,12 +1,13 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
+using ObmeVex.Application.Entity.CustomerManage;
+using System.Collections.Generic;
 
 namespace ObmeVex.Application.WCF.Entity.ClientUser
 {
-    [Table("ReqClientEditListCustomerRate")]
+    /// <summary>
+    /// 批量保存客户费率
+    /// </summary>
     public class ReqClientEditListCustomerRateEntity
     {
-        [Key]
-        public string ReqClientEditListCustomerRateId { get; set; }
+        public List<CustomerRateEntity> CustomerRateList { get; set; }
     }
 }

@@ -1,12 +1,9 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
-
 namespace ObmeVex.Application.WCF.Entity.ClientUser
 {
-    [Table("ReqClientGetListCustomer")]
-    public class ReqClientGetListCustomerEntity
+    /// <summary>
+    /// 调用者客户的下级客户列表
+    /// </summary>
+    public class ReqClientGetListCustomerEntity : WcfBaseEntity
     {
-        [Key]
-        public string ReqClientGetListCustomerId { get; set; }
     }
 }

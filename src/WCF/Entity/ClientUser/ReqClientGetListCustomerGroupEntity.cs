@@ -1,12 +1,9 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
-
 namespace ObmeVex.Application.WCF.Entity.ClientUser
 {
-    [Table("ReqClientGetListCustomerGroup")]
-    public class ReqClientGetListCustomerGroupEntity
+    /// <summary>
+    /// 调用者客户的客户组列表
+    /// </summary>
+    public class ReqClientGetListCustomerGroupEntity : WcfBaseEntity
     {
-        [Key]
-        public string ReqClientGetListCustomerGroupId { get; set; }
     }
 }

@@ -1,12 +1,9 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
-
 namespace ObmeVex.Application.WCF.Entity.ClientUser
 {
-    [Table("ReqClientGetListUser")]
-    public class ReqClientGetListUserEntity
+    /// <summary>
+    /// 调用者客户的联系人列表
+    /// </summary>
+    public class ReqClientGetListUserEntity : WcfBaseEntity
     {
-        [Key]
-        public string ReqClientGetListUserId { get; set; }
     }
 }
