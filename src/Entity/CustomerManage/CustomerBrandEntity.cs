@@ -9,5 +9,6 @@ namespace ObmeVex.Application.Entity.CustomerManage
         [Key]
         public string CustomerBrandId { get; set; }
         public string BrandName { get; set; }
+        public string CustomerId { get; set; }
     }
 }
