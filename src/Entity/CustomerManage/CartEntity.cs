@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -8,5 +9,14 @@ namespace ObmeVex.Application.Entity.CustomerManage
     {
         [Key]
         public string CartId { get; set; }
+        public string CustomerId { get; set; }
+        public string UserId { get; set; }
+        public string ProductId { get; set; }
+        public string Barcode { get; set; }
+        public string GoldTypeItemId { get; set; }
+        public int? Nums { get; set; }
+        public decimal? Weight { get; set; }
+        public decimal? Price { get; set; }
+        public DateTime? CreateDate { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -8,5 +9,16 @@ namespace ObmeVex.Application.Entity.CustomerManage
     {
         [Key]
         public string OrderBagId { get; set; }
+        public string OrderId { get; set; }
+        public string CustomerId { get; set; }
+        public string FactoryId { get; set; }
+        /// <summary>
+        /// 1 货品袋 2 退回袋
+        /// </summary>
+        public int? BagType { get; set; }
+        public int? Nums { get; set; }
+        public decimal? Weight { get; set; }
+        public string Remark { get; set; }
+        public DateTime? CreateDate { get; set; }
     }
 }

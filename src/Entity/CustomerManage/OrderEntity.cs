@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -8,5 +9,22 @@ namespace ObmeVex.Application.Entity.CustomerManage
     {
         [Key]
         public string OrderId { get; set; }
+        public string OrderCode { get; set; }
+        public string CustomerId { get; set; }
+        public string UserId { get; set; }
+        public int? OrderType { get; set; }
+        public string OrderState { get; set; }
+        public decimal? Amount { get; set; }
+        public DateTime? CreateDate { get; set; }
+        /// <summary>
+        /// 已收金额
+        /// </summary>
+        [NotMapped]
+        public decimal? ReceivedAmount { get; set; }
+        /// <summary>
+        /// 欠款金额
+        /// </summary>
+        [NotMapped]
+        public decimal? OweAmount { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -8,5 +9,8 @@ namespace ObmeVex.Application.Entity.CustomerManage
     {
         [Key]
         public string OrderNoteId { get; set; }
+        public string OrderId { get; set; }
+        public string Note { get; set; }
+        public DateTime? CreateDate { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -8,5 +9,10 @@ namespace ObmeVex.Application.Entity.CustomerManage
     {
         [Key]
         public string OrderStateId { get; set; }
+        public string OrderId { get; set; }
+        public string OrderState { get; set; }
+        public string UserId { get; set; }
+        public string UserName { get; set; }
+        public DateTime? CreateDate { get; set; }
     }
 }

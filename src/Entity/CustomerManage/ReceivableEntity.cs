@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -8,5 +9,9 @@ namespace ObmeVex.Application.Entity.CustomerManage
     {
         [Key]
         public string ReceivableId { get; set; }
+        public string OrderId { get; set; }
+        public string CustomerId { get; set; }
+        public decimal? Amount { get; set; }
+        public DateTime? CreateDate { get; set; }
     }
 }

@@ -2,8 +2,10 @@ using ObmeVex.Application.Entity.CustomerManage;
 using ObmeVex.Application.IService.CustomerManage;
 using ObmeVex.Application.WCF.Entity;
 using ObmeVex.Application.WCF.Entity.Client;
+using ObmeVex.Data.Repository;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace ObmeVex.Application.Service.CustomerManage
 {
@@ -11,62 +13,87 @@ namespace ObmeVex.Application.Service.CustomerManage
     {
         public IEnumerable<CartEntity> GetList(string CustomerId, string ProductId)
         {
-            throw new NotImplementedException();
+            return BaseRepository().FindList<CartEntity>(t => t.CustomerId == CustomerId && t.ProductId == ProductId);
         }
 
         public IEnumerable<CartEntity> GetList(string CustomerId, string ProductId, string Barcode)
         {
-            throw new NotImplementedException();
+            return BaseRepository().FindList<CartEntity>(t => t.CustomerId == CustomerId && t.ProductId == ProductId && t.Barcode == Barcode);
         }
 
         public int GetCount(string queryJson)
         {
-            throw new NotImplementedException();
+            return GetList(queryJson).Count;
+        }
+
+        /// <summary>
+        /// 调用者购物车中的行（可按产品）
+        /// </summary>
+        private List<CartEntity> Mine(ReqClientEditListCutEntity data)
+        {
+            return BaseRepository().FindList<CartEntity>(t => t.UserId == data.UserId && (data.ProductId == null || t.ProductId == data.ProductId));
+        }
+
+        private static IEnumerable<FlyCartEntity> Fly(IEnumerable<CartEntity> list)
+        {
+            return list.Select(t => new FlyCartEntity { CartId = t.CartId, ProductId = t.ProductId, Barcode = t.Barcode, Nums = t.Nums, Weight = t.Weight, Price = t.Price, Amount = t.Price * t.Nums }).ToList();
         }
 
         public IEnumerable<CartEntityExt> GetListGroupBy(ReqClientEditListCutEntity data)
         {
-            throw new NotImplementedException();
+            return Mine(data).GroupBy(t => t.ProductId).Select(g => new CartEntityExt { ProductId = g.Key, Count = g.Count(), Nums = g.Sum(t => t.Nums), Weight = g.Sum(t => t.Weight) }).ToList();
         }
 
         public IEnumerable<FlyCartEntity> GetList(ReqClientEditListCutEntity data)
         {
-            throw new NotImplementedException();
+            return Fly(Mine(data).OrderByDescending(t => t.CreateDate));
         }
 
         public IEnumerable<FlyCartEntity> GetListByIds(ReqClientEditListCutEntity data)
         {
-            throw new NotImplementedException();
+            return Fly(BaseRepository().FindList<CartEntity>(t => data.CartIds.Contains(t.CartId)));
         }
 
         public string[] GetListCartBarcode(string userId)
         {
-            throw new NotImplementedException();
+            return BaseRepository().IQueryable<CartEntity>(t => t.UserId == userId && t.Barcode != null).Select(t => t.Barcode).Distinct().ToArray();
         }
 
         public IEnumerable<ResClientGetListCartGoodsEntity> GetListCartGoods(string userId)
         {
-            throw new NotImplementedException();
+            return BaseRepository().FindList<CartEntity>(t => t.UserId == userId).GroupBy(t => t.ProductId)
+                .Select(g => new ResClientGetListCartGoodsEntity { ProductId = g.Key, Nums = g.Sum(t => t.Nums) }).ToList();
         }
 
         public int GetCountCartNums(WcfBaseEntity data)
         {
-            throw new NotImplementedException();
+            return BaseRepository().FindList<CartEntity>(t => t.UserId == data.UserId).Sum(t => t.Nums ?? 0);
         }
 
         public int Delete(string[] keyValue)
         {
-            throw new NotImplementedException();
+            return BaseRepository().Delete<CartEntity>(t => keyValue.Contains(t.CartId));
         }
 
+        /// <summary>
+        /// 以 list 替换购物车行 keyValue（拆分修改）
+        /// </summary>
         public void Save(string keyValue, List<CartEntity> list)
         {
-            throw new NotImplementedException();
+            using (var db = new Repository().BeginTrans())
+            {
+                db.Delete<CartEntity>(keyValue);
+                db.Insert(list.Select(t => Create(t)).ToList());
+                db.Commit();
+            }
         }
 
         public IEnumerable<ResRpProductCountEntity> GetRpCartProductCount(ReqClientReportEntity data)
         {
-            throw new NotImplementedException();
+            var db = BaseRepository();
+            var ids = OrderService.CustomerIds(db, data.CustomerId);
+            return db.FindList<CartEntity>().Where(t => ids.Contains(t.CustomerId) && OrderService.InRange(t.CreateDate, data.StartTime, data.EndTime))
+                .GroupBy(t => t.ProductId).Select(g => new ResRpProductCountEntity { ProductId = g.Key, Nums = g.Sum(t => t.Nums) }).OrderByDescending(t => t.Nums).ToList();
         }
     }
 }

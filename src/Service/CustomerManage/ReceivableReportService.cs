@@ -2,6 +2,7 @@ using ObmeVex.Application.Entity.CustomerManage.ViewModel;
 using ObmeVex.Application.IService.CustomerManage;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace ObmeVex.Application.Service.CustomerManage
 {
@@ -9,7 +10,10 @@ namespace ObmeVex.Application.Service.CustomerManage
     {
         public IEnumerable<ReceivableReportModel> GetList(string queryJson)
         {
-            throw new NotImplementedException();
+            return new ReceivableService().GetPaymentList(queryJson).GroupBy(t => t.CustomerId).Select(g => new ReceivableReportModel
+            {
+                CustomerId = g.Key, OrderCount = g.Count(), Amount = g.Sum(t => t.Amount ?? 0), ReceivedAmount = g.Sum(t => t.ReceivedAmount), OweAmount = g.Sum(t => t.OweAmount)
+            }).ToList();
         }
     }
 }

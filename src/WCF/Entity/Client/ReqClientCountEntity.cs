@@ -1,12 +1,10 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
+using System;
 
 namespace ObmeVex.Application.WCF.Entity.Client
 {
-    [Table("ReqClientCount")]
-    public class ReqClientCountEntity
+    public class ReqClientCountEntity : WcfBaseEntity
     {
-        [Key]
-        public string ReqClientCountId { get; set; }
+        public DateTime? StartTime { get; set; }
+        public DateTime? EndTime { get; set; }
     }
 }

@@ -1,12 +1,7 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
-
 namespace ObmeVex.Application.WCF.Entity.Client
 {
-    [Table("ReqClientCountWeightOrder")]
-    public class ReqClientCountWeightOrderEntity
+    public class ReqClientCountWeightOrderEntity : WcfBaseEntity
     {
-        [Key]
-        public string ReqClientCountWeightOrderId { get; set; }
+        public string OrderState { get; set; }
     }
 }

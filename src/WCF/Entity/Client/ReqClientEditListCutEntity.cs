@@ -1,12 +1,10 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
+using System.Collections.Generic;
 
 namespace ObmeVex.Application.WCF.Entity.Client
 {
-    [Table("ReqClientEditListCut")]
-    public class ReqClientEditListCutEntity
+    public class ReqClientEditListCutEntity : WcfBaseEntity
     {
-        [Key]
-        public string ReqClientEditListCutId { get; set; }
+        public string ProductId { get; set; }
+        public List<string> CartIds { get; set; }
     }
 }

@@ -1,12 +1,12 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
+using System;
 
 namespace ObmeVex.Application.WCF.Entity.Client
 {
-    [Table("ReqClientGetListOrder")]
-    public class ReqClientGetListOrderEntity
+    public class ReqClientGetListOrderEntity : WcfBaseEntity
     {
-        [Key]
-        public string ReqClientGetListOrderId { get; set; }
+        public string OrderState { get; set; }
+        public int? OrderType { get; set; }
+        public DateTime? StartTime { get; set; }
+        public DateTime? EndTime { get; set; }
     }
 }

@@ -1,12 +1,7 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
-
 namespace ObmeVex.Application.WCF.Entity.Client
 {
-    [Table("ReqClientOrder")]
-    public class ReqClientOrderEntity
+    public class ReqClientOrderEntity : WcfBaseEntity
     {
-        [Key]
-        public string ReqClientOrderId { get; set; }
+        public string OrderId { get; set; }
     }
 }

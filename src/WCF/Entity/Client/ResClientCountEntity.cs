@@ -1,12 +1,8 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
-
 namespace ObmeVex.Application.WCF.Entity.Client
 {
-    [Table("ResClientCount")]
     public class ResClientCountEntity
     {
-        [Key]
-        public string ResClientCountId { get; set; }
+        public string OrderState { get; set; }
+        public int Count { get; set; }
     }
 }

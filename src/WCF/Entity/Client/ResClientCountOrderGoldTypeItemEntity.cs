@@ -1,12 +1,10 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
-
 namespace ObmeVex.Application.WCF.Entity.Client
 {
-    [Table("ResClientCountOrderGoldTypeItem")]
     public class ResClientCountOrderGoldTypeItemEntity
     {
-        [Key]
-        public string ResClientCountOrderGoldTypeItemId { get; set; }
+        public string GoldTypeItemId { get; set; }
+        public int OrderCount { get; set; }
+        public int? Nums { get; set; }
+        public decimal? Weight { get; set; }
     }
 }

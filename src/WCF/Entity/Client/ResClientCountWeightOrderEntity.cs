@@ -1,12 +1,10 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
-
 namespace ObmeVex.Application.WCF.Entity.Client
 {
-    [Table("ResClientCountWeightOrder")]
     public class ResClientCountWeightOrderEntity
     {
-        [Key]
-        public string ResClientCountWeightOrderId { get; set; }
+        public string OrderId { get; set; }
+        public string OrderCode { get; set; }
+        public int? Nums { get; set; }
+        public decimal? Weight { get; set; }
     }
 }

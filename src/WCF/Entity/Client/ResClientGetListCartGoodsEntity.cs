@@ -1,12 +1,8 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
-
 namespace ObmeVex.Application.WCF.Entity.Client
 {
-    [Table("ResClientGetListCartGoods")]
     public class ResClientGetListCartGoodsEntity
     {
-        [Key]
-        public string ResClientGetListCartGoodsId { get; set; }
+        public string ProductId { get; set; }
+        public int? Nums { get; set; }
     }
 }

@@ -1,12 +1,9 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
-
 namespace ObmeVex.Application.WCF.Entity.Client
 {
-    [Table("ResRpOrderCountByChannel")]
     public class ResRpOrderCountByChannelEntity
     {
-        [Key]
-        public string ResRpOrderCountByChannelId { get; set; }
+        public string ChannelId { get; set; }
+        public int OrderCount { get; set; }
+        public int? Nums { get; set; }
     }
 }

@@ -1,12 +1,9 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
-
 namespace ObmeVex.Application.WCF.Entity.Client
 {
-    [Table("ResRpOrderCountByDate")]
     public class ResRpOrderCountByDateEntity
     {
-        [Key]
-        public string ResRpOrderCountByDateId { get; set; }
+        public string Date { get; set; }
+        public int OrderCount { get; set; }
+        public int? Nums { get; set; }
     }
 }

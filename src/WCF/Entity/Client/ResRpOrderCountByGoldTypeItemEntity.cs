@@ -1,12 +1,10 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
-
 namespace ObmeVex.Application.WCF.Entity.Client
 {
-    [Table("ResRpOrderCountByGoldTypeItem")]
     public class ResRpOrderCountByGoldTypeItemEntity
     {
-        [Key]
-        public string ResRpOrderCountByGoldTypeItemId { get; set; }
+        public string GoldTypeItemId { get; set; }
+        public int OrderCount { get; set; }
+        public int? Nums { get; set; }
+        public decimal? Weight { get; set; }
     }
 }

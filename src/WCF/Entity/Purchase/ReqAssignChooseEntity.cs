@@ -1,12 +1,10 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
+using System.Collections.Generic;
 
 namespace ObmeVex.Application.WCF.Entity.Purchase
 {
-    [Table("ReqAssignChoose")]
-    public class ReqAssignChooseEntity
+    public class ReqAssignChooseEntity : WcfBaseEntity
     {
-        [Key]
-        public string ReqAssignChooseId { get; set; }
+        public List<string> OrderIds { get; set; }
+        public string FactoryId { get; set; }
     }
 }

@@ -1,12 +1,11 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
+using System.Collections.Generic;
 
 namespace ObmeVex.Application.WCF.Entity.Purchase
 {
-    [Table("ReqGetListAssignChoose")]
-    public class ReqGetListAssignChooseEntity
+    public class ReqGetListAssignChooseEntity : WcfBaseEntity
     {
-        [Key]
-        public string ReqGetListAssignChooseId { get; set; }
+        public List<string> OrderIds { get; set; }
+        public string FactoryId { get; set; }
+        public string ChannelId { get; set; }
     }
 }

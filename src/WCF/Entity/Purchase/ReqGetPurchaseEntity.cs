@@ -1,12 +1,10 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
+using System.Collections.Generic;
 
 namespace ObmeVex.Application.WCF.Entity.Purchase
 {
-    [Table("ReqGetPurchase")]
-    public class ReqGetPurchaseEntity
+    public class ReqGetPurchaseEntity : WcfBaseEntity
     {
-        [Key]
-        public string ReqGetPurchaseId { get; set; }
+        public List<string> OrderIds { get; set; }
+        public string FactoryId { get; set; }
     }
 }

@@ -1,12 +1,11 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
+using System.Collections.Generic;
 
 namespace ObmeVex.Application.WCF.Entity.Purchase
 {
-    [Table("ReqRetrieve")]
-    public class ReqRetrieveEntity
+    public class ReqRetrieveEntity : WcfBaseEntity
     {
-        [Key]
-        public string ReqRetrieveId { get; set; }
+        public string OrderBagId { get; set; }
+        public List<string> OrderPurchaseIds { get; set; }
+        public string Remark { get; set; }
     }
 }

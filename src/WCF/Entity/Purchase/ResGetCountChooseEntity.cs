@@ -1,12 +1,9 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
-
 namespace ObmeVex.Application.WCF.Entity.Purchase
 {
-    [Table("ResGetCountChoose")]
     public class ResGetCountChooseEntity
     {
-        [Key]
-        public string ResGetCountChooseId { get; set; }
+        public int? PurchaseState { get; set; }
+        public int Count { get; set; }
+        public int? Nums { get; set; }
     }
 }

@@ -1,12 +1,10 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
-
 namespace ObmeVex.Application.WCF.Entity.Purchase
 {
-    [Table("ResGetCountRetrieve")]
     public class ResGetCountRetrieveEntity
     {
-        [Key]
-        public string ResGetCountRetrieveId { get; set; }
+        public string CustomerId { get; set; }
+        public string FactoryId { get; set; }
+        public int Count { get; set; }
+        public int? Nums { get; set; }
     }
 }
