@@ -104,7 +104,8 @@ namespace ObmeVex.Application.Service.CustomerManage
         public OrderEntity GetPrevOrNextEntity(string keyValue, int type)
         {
             var list = BaseRepository().FindList<OrderEntity>().OrderBy(t => t.CreateDate).ThenBy(t => t.OrderId).ToList();
-            return list.ElementAtOrDefault(list.FindIndex(t => t.OrderId == keyValue) + (type == 0 ? -1 : 1));
+            int index = list.FindIndex(t => t.OrderId == keyValue);
+            return index < 0 ? null : list.ElementAtOrDefault(index + (type == 0 ? -1 : 1));
         }
 
         public void SaveForm(string keyValue, OrderEntity entity, List<OrderEntryEntity> entitys, string[] OrderCartIds)
