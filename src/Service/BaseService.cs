@@ -50,7 +50,7 @@ namespace ObmeVex.Application.Service
 
         public virtual List<T> GetPageList(Pagination pagination, string queryJson)
         {
-            return Repository.FindList(GetList(queryJson), pagination);
+            return Repository.FindList(Filter(BaseRepository().FindList<T>(), queryJson), pagination);
         }
         public virtual List<T> GetList(string queryJson = null)
         {

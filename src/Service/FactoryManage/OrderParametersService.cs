@@ -9,11 +9,6 @@ namespace ObmeVex.Application.Service.FactoryManage
 {
     public class OrderParametersService : BaseService<OrderParametersEntity>, IOrderParametersService
     {
-        public override List<OrderParametersEntity> GetPageList(Pagination pagination, string queryJson)
-        {
-            return Repository.FindList(base.GetList(queryJson), pagination);
-        }
-
         /// <summary>
         /// 厂商的全部订单参数
         /// </summary>
