@@ -8,5 +8,10 @@ namespace ObmeVex.Application.Entity.CommonManage
     {
         [Key]
         public string AppVersionId { get; set; }
+        public string ProjectId { get; set; }
+        /// <summary>
+        /// 版本号，越大越新
+        /// </summary>
+        public int? VersionCode { get; set; }
     }
 }

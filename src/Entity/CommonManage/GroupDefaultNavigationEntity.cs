@@ -8,5 +8,11 @@ namespace ObmeVex.Application.Entity.CommonManage
     {
         [Key]
         public string GroupDefaultNavigationId { get; set; }
+        public string GroupId { get; set; }
+        public string NavigationId { get; set; }
+        // 以下复制自导航
+        public string FullName { get; set; }
+        public string ParentId { get; set; }
+        public int? SortCode { get; set; }
     }
 }

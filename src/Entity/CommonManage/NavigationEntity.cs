@@ -12,6 +12,7 @@ namespace ObmeVex.Application.Entity.CommonManage
         public string ParentId { get; set; }
         public int? ClassLayer { get; set; }
         public string ClassList { get; set; }
+        public string EnCode { get; set; }
         public int? SortCode { get; set; }
         public string NavType { get; set; }
     }

@@ -8,5 +8,8 @@ namespace ObmeVex.Application.Entity.CommonManage
     {
         [Key]
         public string PrintTemplateId { get; set; }
+        public string CustomerId { get; set; }
+        public string FullName { get; set; }
+        public int? PrintType { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace ObmeVex.Application.Entity.FlowManage
     {
         [Key]
         public string WFFrmMainId { get; set; }
+        public int? State { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -8,5 +9,8 @@ namespace ObmeVex.Application.Entity.LogData
     {
         [Key]
         public string ActivateCountId { get; set; }
+        public string ManageId { get; set; }
+        public int? Device { get; set; }
+        public DateTime? CreateDate { get; set; }
     }
 }

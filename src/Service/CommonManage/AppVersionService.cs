@@ -1,6 +1,6 @@
 using ObmeVex.Application.Entity.CommonManage;
 using ObmeVex.Application.IService.CommonManage;
-using System;
+using System.Linq;
 
 namespace ObmeVex.Application.Service.CommonManage
 {
@@ -8,7 +8,7 @@ namespace ObmeVex.Application.Service.CommonManage
     {
         public AppVersionEntity GetTopOne(string ProjectId)
         {
-            throw new NotImplementedException();
+            return BaseRepository().IQueryable<AppVersionEntity>(t => t.ProjectId == ProjectId).OrderByDescending(t => t.VersionCode).FirstOrDefault();
         }
     }
 }

@@ -1,7 +1,8 @@
 using ObmeVex.Application.Entity.CommonManage;
 using ObmeVex.Application.IService.CommonManage;
-using System;
+using ObmeVex.Data.Repository;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace ObmeVex.Application.Service.CommonManage
 {
@@ -9,27 +10,46 @@ namespace ObmeVex.Application.Service.CommonManage
     {
         public List<GroupByDefaultNavigationEntity> GetPageGroupList()
         {
-            throw new NotImplementedException();
+            return BaseRepository().IQueryable<GroupDefaultNavigationEntity>().GroupBy(t => t.GroupId)
+                .Select(t => new GroupByDefaultNavigationEntity { GroupId = t.Key, Count = t.Count() }).ToList();
         }
 
         public IEnumerable<GroupDefaultNavigationEntity> GetGroupList(string groupId)
         {
-            throw new NotImplementedException();
+            return BaseRepository().IQueryable<GroupDefaultNavigationEntity>(t => t.GroupId == groupId).OrderBy(t => t.SortCode).ToList();
         }
 
         public override void RemoveForm(string GroupId)
         {
-            throw new NotImplementedException();
+            BaseRepository().Delete<GroupDefaultNavigationEntity>(t => t.GroupId == GroupId);
         }
 
+        /// <summary>
+        /// 以 list 替换该组的行
+        /// </summary>
         public void SaveForm(string GroupId, List<GroupDefaultNavigationEntity> list)
         {
-            throw new NotImplementedException();
+            using (var db = new Repository().BeginTrans())
+            {
+                db.Delete<GroupDefaultNavigationEntity>(t => t.GroupId == GroupId);
+                list.ForEach(t => Create(t).GroupId = GroupId);
+                db.Insert(list);
+                db.Commit();
+            }
         }
 
+        /// <summary>
+        /// 按导航表更新复制的字段
+        /// </summary>
         public void Update()
         {
-            throw new NotImplementedException();
+            using (var db = new Repository().BeginTrans())
+            {
+                db.Update((from g in db.FindList<GroupDefaultNavigationEntity>()
+                           join n in db.FindList<NavigationEntity>() on g.NavigationId equals n.NavigationId
+                           select new GroupDefaultNavigationEntity { GroupDefaultNavigationId = g.GroupDefaultNavigationId, FullName = n.FullName, ParentId = n.ParentId, SortCode = n.SortCode }).ToList());
+                db.Commit();
+            }
         }
     }
 }

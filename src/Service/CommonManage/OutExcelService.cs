@@ -1,6 +1,5 @@
 using ObmeVex.Application.Entity.CommonManage;
 using ObmeVex.Application.IService.CommonManage;
-using System;
 using System.Data;
 
 namespace ObmeVex.Application.Service.CommonManage
@@ -9,7 +8,10 @@ namespace ObmeVex.Application.Service.CommonManage
     {
         public System.Data.DataTable ExportTable(string strSql)
         {
-            throw new NotImplementedException();
+            using (var db = BaseRepository())
+            {
+                return db.FindTable(strSql);
+            }
         }
     }
 }

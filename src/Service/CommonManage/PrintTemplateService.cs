@@ -1,8 +1,8 @@
 using ObmeVex.Application.Entity.CommonManage;
 using ObmeVex.Application.IService.CommonManage;
 using ObmeVex.Application.WCF.Entity.Common;
+using ObmeVex.Data.Repository;
 using ObmeVex.Util.WebControl;
-using System;
 using System.Collections.Generic;
 
 namespace ObmeVex.Application.Service.CommonManage
@@ -11,12 +11,17 @@ namespace ObmeVex.Application.Service.CommonManage
     {
         public IEnumerable<PrintTemplateEntity> GetPageList(Pagination pagination, ReqGetListPrintTemplateEntity data)
         {
-            throw new NotImplementedException();
+            return BaseRepository().FindList<PrintTemplateEntity>(t => (string.IsNullOrEmpty(data.CustomerId) || t.CustomerId == data.CustomerId)
+                && (data.PrintType == null || t.PrintType == data.PrintType), pagination);
         }
 
         public void BatchUpdate(ReqPrintTemplateEntity data)
         {
-            throw new NotImplementedException();
+            using (var db = new Repository().BeginTrans())
+            {
+                db.Update(data.PrintTemplateList);
+                db.Commit();
+            }
         }
     }
 }

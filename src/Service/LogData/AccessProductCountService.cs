@@ -3,29 +3,40 @@ using ObmeVex.Application.IService.LogData;
 using ObmeVex.Application.WCF.Entity.Client;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace ObmeVex.Application.Service.LogData
 {
     public class AccessProductCountService : BaseService<AccessProductCountEntity>, IAccessProductCountService
     {
+        /// <summary>
+        /// 该客户该终端最近的查询
+        /// </summary>
         public AccessProductCountEntity GetEntityByManageId(string keyValue, int device)
         {
-            throw new NotImplementedException();
+            return BaseRepository().IQueryable<AccessProductCountEntity>(t => t.ManageId == keyValue && t.Device == device).OrderByDescending(t => t.CreateDate).FirstOrDefault();
         }
 
         public void RemoveAccessProductCount(int categoryId, string keepTime)
         {
-            throw new NotImplementedException();
+            InterfaceLogService.RemoveLog<AccessProductCountEntity>(categoryId, keepTime);
         }
 
+        /// <summary>
+        /// 记录一次产品查询
+        /// </summary>
         public void SaveAccessProductCount(string manageIdA, string ChannelId, ReqClientGetProductListEntity data)
         {
-            throw new NotImplementedException();
+            BaseRepository().Insert(Create(new AccessProductCountEntity { ManageId = manageIdA, ChannelId = ChannelId, Device = data.Device }));
         }
 
+        /// <summary>
+        /// 报表日期范围（含两端日期）内的查询记录
+        /// </summary>
         public IEnumerable<AccessProductCountEntity> GetRpAccessProductCount(ReqClientReportEntity data)
         {
-            throw new NotImplementedException();
+            DateTime start = data.StartTime?.Date ?? DateTime.MinValue, end = data.EndTime?.Date.AddDays(1) ?? DateTime.MaxValue;
+            return BaseRepository().IQueryable<AccessProductCountEntity>(t => t.CreateDate >= start && t.CreateDate < end).OrderBy(t => t.CreateDate).ToList();
         }
     }
 }

@@ -8,5 +8,6 @@ namespace ObmeVex.Application.WCF.Entity.Client
     {
         [Key]
         public string ReqClientGetProductListId { get; set; }
+        public int? Device { get; set; }
     }
 }

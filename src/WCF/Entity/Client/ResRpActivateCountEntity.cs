@@ -1,12 +1,13 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
+using System;
 
 namespace ObmeVex.Application.WCF.Entity.Client
 {
-    [Table("ResRpActivateCount")]
+    /// <summary>
+    /// 每日激活数
+    /// </summary>
     public class ResRpActivateCountEntity
     {
-        [Key]
-        public string ResRpActivateCountId { get; set; }
+        public DateTime Date { get; set; }
+        public int Count { get; set; }
     }
 }

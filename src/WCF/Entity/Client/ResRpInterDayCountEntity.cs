@@ -1,12 +1,13 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
+using System;
 
 namespace ObmeVex.Application.WCF.Entity.Client
 {
-    [Table("ResRpInterDayCount")]
+    /// <summary>
+    /// 每日接口访问数
+    /// </summary>
     public class ResRpInterDayCountEntity
     {
-        [Key]
-        public string ResRpInterDayCountId { get; set; }
+        public DateTime Date { get; set; }
+        public int Count { get; set; }
     }
 }

@@ -1,12 +1,12 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ObmeVex.Application.WCF.Entity.Client
 {
-    [Table("ResRpInterTotalCount")]
+    /// <summary>
+    /// 接口访问总计
+    /// </summary>
     public class ResRpInterTotalCountEntity
     {
-        [Key]
-        public string ResRpInterTotalCountId { get; set; }
+        public string InterfaceName { get; set; }
+        public int Count { get; set; }
     }
 }

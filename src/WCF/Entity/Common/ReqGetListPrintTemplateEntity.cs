@@ -1,12 +1,10 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
-
 namespace ObmeVex.Application.WCF.Entity.Common
 {
-    [Table("ReqGetListPrintTemplate")]
-    public class ReqGetListPrintTemplateEntity
+    /// <summary>
+    /// 打印模板列表条件：调用者客户与类型
+    /// </summary>
+    public class ReqGetListPrintTemplateEntity : WcfBaseEntity
     {
-        [Key]
-        public string ReqGetListPrintTemplateId { get; set; }
+        public int? PrintType { get; set; }
     }
 }

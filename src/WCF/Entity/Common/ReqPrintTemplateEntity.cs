@@ -1,12 +1,13 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
+using ObmeVex.Application.Entity.CommonManage;
+using System.Collections.Generic;
 
 namespace ObmeVex.Application.WCF.Entity.Common
 {
-    [Table("ReqPrintTemplate")]
+    /// <summary>
+    /// 批量更新的打印模板
+    /// </summary>
     public class ReqPrintTemplateEntity
     {
-        [Key]
-        public string ReqPrintTemplateId { get; set; }
+        public List<PrintTemplateEntity> PrintTemplateList { get; set; }
     }
 }
