@@ -8,5 +8,7 @@ namespace ObmeVex.Application.Entity.CustomerManage
     {
         [Key]
         public string FactoryContactId { get; set; }
+        public string CustomerId { get; set; }
+        public string FactoryId { get; set; }
     }
 }

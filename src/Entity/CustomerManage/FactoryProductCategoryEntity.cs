@@ -8,5 +8,8 @@ namespace ObmeVex.Application.Entity.CustomerManage
     {
         [Key]
         public string FactoryProductCategoryId { get; set; }
+        public string CustomerId { get; set; }
+        public string FactoryId { get; set; }
+        public string CategoryId { get; set; }
     }
 }

@@ -8,5 +8,8 @@ namespace ObmeVex.Application.Entity.CustomerManage
     {
         [Key]
         public string FactoryProductGoldTypeItemId { get; set; }
+        public string CustomerId { get; set; }
+        public string FactoryId { get; set; }
+        public string GoldTypeItemId { get; set; }
     }
 }

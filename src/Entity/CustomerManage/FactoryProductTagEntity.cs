@@ -8,5 +8,8 @@ namespace ObmeVex.Application.Entity.CustomerManage
     {
         [Key]
         public string FactoryProductTagId { get; set; }
+        public string CustomerId { get; set; }
+        public string FactoryId { get; set; }
+        public string TagItemId { get; set; }
     }
 }

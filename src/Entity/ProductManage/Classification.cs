@@ -2,5 +2,7 @@ namespace ObmeVex.Application.Entity.ProductManage
 {
     public class Classification
     {
+        public string ChannelId { get; set; }
+        public int Num { get; set; }
     }
 }

@@ -8,5 +8,8 @@ namespace ObmeVex.Application.Entity.ProductManage
     {
         [Key]
         public string GoodsSpecId { get; set; }
+        public string SpecId { get; set; }
+        public string ProductMainId { get; set; }
+        public string SpecValue { get; set; }
     }
 }

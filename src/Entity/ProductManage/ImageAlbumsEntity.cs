@@ -8,5 +8,6 @@ namespace ObmeVex.Application.Entity.ProductManage
     {
         [Key]
         public string ImageAlbumsId { get; set; }
+        public string ProductMainId { get; set; }
     }
 }

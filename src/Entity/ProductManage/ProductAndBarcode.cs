@@ -2,5 +2,7 @@ namespace ObmeVex.Application.Entity.ProductManage
 {
     public class ProductAndBarcode
     {
+        public string ProductMainId { get; set; }
+        public string Barcode { get; set; }
     }
 }

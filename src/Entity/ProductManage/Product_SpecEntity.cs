@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -8,5 +9,8 @@ namespace ObmeVex.Application.Entity.ProductManage
     {
         [Key]
         public string SpecId { get; set; }
+        public string FactoryId { get; set; }
+        public string SpecName { get; set; }
+        public DateTime? CreateDate { get; set; }
     }
 }

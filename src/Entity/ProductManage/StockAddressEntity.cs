@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -8,5 +9,9 @@ namespace ObmeVex.Application.Entity.ProductManage
     {
         [Key]
         public string StockAddressId { get; set; }
+        public string ManageId { get; set; }
+        public string Barcode { get; set; }
+        public string Address { get; set; }
+        public DateTime? CreateDate { get; set; }
     }
 }

@@ -8,5 +8,7 @@ namespace ObmeVex.Application.Entity.ProductManage
     {
         [Key]
         public string TagAlbumsId { get; set; }
+        public string ProductMainId { get; set; }
+        public string TagItemId { get; set; }
     }
 }

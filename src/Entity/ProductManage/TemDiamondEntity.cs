@@ -8,5 +8,11 @@ namespace ObmeVex.Application.Entity.ProductManage
     {
         [Key]
         public string TemDiamondId { get; set; }
+        public string FactoryId { get; set; }
+        public string Barcode { get; set; }
+        public decimal? Weight { get; set; }
+        public string Color { get; set; }
+        public string Clarity { get; set; }
+        public decimal? Price { get; set; }
     }
 }

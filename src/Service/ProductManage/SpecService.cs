@@ -1,8 +1,8 @@
 using ObmeVex.Application.Entity.ProductManage;
 using ObmeVex.Application.IService.ProductManage;
 using ObmeVex.Application.WCF.Entity.FactoryBase;
+using ObmeVex.Data.Repository;
 using ObmeVex.Util.WebControl;
-using System;
 using System.Collections.Generic;
 
 namespace ObmeVex.Application.Service.ProductManage
@@ -11,22 +11,27 @@ namespace ObmeVex.Application.Service.ProductManage
     {
         public IEnumerable<Product_SpecEntity> GetPageList(Pagination pagination, ReqFactoryGetProductSpecListEntity data)
         {
-            throw new NotImplementedException();
+            return Repository.FindList(GetList(data), pagination);
         }
 
         public IEnumerable<Product_SpecEntity> GetList(ReqFactoryGetProductSpecListEntity data)
         {
-            throw new NotImplementedException();
+            return BaseRepository().FindList<Product_SpecEntity>(t => (string.IsNullOrEmpty(data.FactoryId) || t.FactoryId == data.FactoryId)
+                && (string.IsNullOrEmpty(data.KeyWord) || t.SpecName.Contains(data.KeyWord)));
         }
 
         public IEnumerable<Product_SpecEntity> GetList(List<string> Ids)
         {
-            throw new NotImplementedException();
+            return BaseRepository().FindList<Product_SpecEntity>(t => Ids.Contains(t.SpecId));
         }
 
         public void BatchUpdate(ReqFactoryEditProductSpecEntity data)
         {
-            throw new NotImplementedException();
+            using (var db = new Repository().BeginTrans())
+            {
+                db.Update(data.SpecList);
+                db.Commit();
+            }
         }
     }
 }

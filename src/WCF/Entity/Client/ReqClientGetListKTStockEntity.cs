@@ -8,5 +8,10 @@ namespace ObmeVex.Application.WCF.Entity.Client
     {
         [Key]
         public string ReqClientGetListKTStockId { get; set; }
+        public string CustomerId { get; set; }
+        public string ProductMainId { get; set; }
+        public string GoldTypeItemId { get; set; }
+        public int Page { get; set; }
+        public int Rows { get; set; }
     }
 }

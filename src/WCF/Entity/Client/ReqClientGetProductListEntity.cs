@@ -8,5 +8,12 @@ namespace ObmeVex.Application.WCF.Entity.Client
     {
         [Key]
         public string ReqClientGetProductListId { get; set; }
+        public string CustomerId { get; set; }
+        public string FactoryId { get; set; }
+        public string ChannelId { get; set; }
+        public string CategoryId { get; set; }
+        public string GoldTypeItemId { get; set; }
+        public string TagItemId { get; set; }
+        public string KeyWord { get; set; }
     }
 }

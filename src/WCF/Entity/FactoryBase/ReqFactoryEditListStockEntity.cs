@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
+using ObmeVex.Application.Entity.ProductManage;
 
 namespace ObmeVex.Application.WCF.Entity.FactoryBase
 {
@@ -8,5 +10,7 @@ namespace ObmeVex.Application.WCF.Entity.FactoryBase
     {
         [Key]
         public string ReqFactoryEditListStockId { get; set; }
+        [NotMapped]
+        public List<StockEntity> StockList { get; set; }
     }
 }

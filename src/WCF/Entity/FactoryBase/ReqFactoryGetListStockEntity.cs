@@ -8,5 +8,9 @@ namespace ObmeVex.Application.WCF.Entity.FactoryBase
     {
         [Key]
         public string ReqFactoryGetListStockId { get; set; }
+        public string FactoryId { get; set; }
+        public string ProductMainId { get; set; }
+        public string Barcode { get; set; }
+        public int? StockType { get; set; }
     }
 }

@@ -8,5 +8,7 @@ namespace ObmeVex.Application.WCF.Entity.FactoryBase
     {
         [Key]
         public string ReqFactoryGetProductSpecListId { get; set; }
+        public string FactoryId { get; set; }
+        public string KeyWord { get; set; }
     }
 }

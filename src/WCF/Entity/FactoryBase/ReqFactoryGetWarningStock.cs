@@ -2,5 +2,6 @@ namespace ObmeVex.Application.WCF.Entity.FactoryBase
 {
     public class ReqFactoryGetWarningStock
     {
+        public string FactoryId { get; set; }
     }
 }

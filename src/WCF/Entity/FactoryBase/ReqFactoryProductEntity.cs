@@ -8,5 +8,6 @@ namespace ObmeVex.Application.WCF.Entity.FactoryBase
     {
         [Key]
         public string ReqFactoryProductId { get; set; }
+        public string FactoryId { get; set; }
     }
 }

@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
+using ObmeVex.Application.Entity.ProductManage;
 
 namespace ObmeVex.Application.WCF.Entity.FactoryBase
 {
@@ -8,5 +10,8 @@ namespace ObmeVex.Application.WCF.Entity.FactoryBase
     {
         [Key]
         public string ReqFactoryStockId { get; set; }
+        public string FactoryId { get; set; }
+        [NotMapped]
+        public List<TemProductStockEntity> StockList { get; set; }
     }
 }

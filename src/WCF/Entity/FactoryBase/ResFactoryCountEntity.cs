@@ -8,5 +8,7 @@ namespace ObmeVex.Application.WCF.Entity.FactoryBase
     {
         [Key]
         public string ResFactoryCountId { get; set; }
+        public string CategoryId { get; set; }
+        public int Num { get; set; }
     }
 }
