@@ -10,7 +10,7 @@ using Xunit;
 namespace ObmeVex.Application.Tests
 {
     /// <summary>
-    /// Products and stock (jobs F1-F8), through the BLL classes.
+    /// Products and stock (F1-F8).
     /// </summary>
     public class ProductTests : DbTest
     {
@@ -28,7 +28,7 @@ namespace ObmeVex.Application.Tests
 
         private static string J<T>(IEnumerable<T> rows, Func<T, object> f) => string.Join(",", rows.Select(t => f(t).ToString()).OrderBy(t => t));
 
-        // c1 sees factory f1 only: p1, p2 (with stock); p3 is off shelf, p4 in f2
+        // c1 sees f1 only: p1, p2 with stock; p3 off shelf; p4 in f2
         private void Seed()
         {
             new FactoryContactBLL().SaveForm("fc1", new() { CustomerId = "c1", FactoryId = "f1" });
@@ -42,17 +42,15 @@ namespace ObmeVex.Application.Tests
         }
 
         [Fact]
-        public void FactorySideSavesListsCountsAndChecksProducts()
+        public void FactorySideSavesListsAndCounts()
         {
             Seed();
             Assert.Equal("p1", new ImageAlbumsBLL().GetList(null).Single().ProductMainId);
-            var page = new Pagination { rows = 10, page = 1 };
             var f1 = new ReqFactoryGetProductListEntity { FactoryId = "f1" };
-            Assert.Equal("p1,p2,p3 p1,p2", J(pm.GetPageList(page, f1, 1), Id) + " " + J(pm.GetPageList(page, f1, 0), Id));
+            Assert.Equal("p1,p2,p3 p1,p2", J(pm.GetPageList(new(), f1, 1), Id) + " " + J(pm.GetPageList(new(), f1, 0), Id));
             Assert.Equal("p3", pm.GetEntityByGoodsNo("Gp3", "f1").ProductMainId);
             Assert.Equal("p1,p3", J(pm.GetListByCondition("f1", "x", "g1"), Id));
-            Assert.Equal("a2,b1", J(pm.GetCountProduct(new() { FactoryId = "f1" }), t => t.CategoryId + t.Num));
-            Assert.Equal("b1p1,b3p2", J(pm.GetCheckBarcodes(["b1", "b3", "zz"], "f1"), t => t.Barcode + t.ProductMainId));
+            Assert.Equal("a2,b1 b1p1,b3p2", J(pm.GetCountProduct(new() { FactoryId = "f1" }), t => t.CategoryId + t.Num) + " " + J(pm.GetCheckBarcodes(["b1", "b3", "zz"], "f1"), t => t.Barcode + t.ProductMainId));
 
             pm.OffShelfProduct("p1");
             pm.BatchProduct([new() { ProductMainId = "p2", ProductName = "n2" }, new() { ProductMainId = "p3", ShelfState = 1 }]);
@@ -60,28 +58,25 @@ namespace ObmeVex.Application.Tests
         }
 
         [Fact]
-        public void ClientSeesOnShelfProductsOfOpenFactoriesAndCountsAgree()
+        public void ClientSeesOnShelfProductsOfOpenFactories()
         {
             Seed();
-            var page = new Pagination { rows = 1, page = 1 };
+            var page = new Pagination { rows = 1 };
             Assert.Single(pm.GetPageListByClient(page, client));
             Assert.Equal(page.records, pm.GetCountByClient(client));
             Assert.Equal("x2", J(pm.GetClassifications(client), t => t.ChannelId + t.Num));
             Assert.Equal("a1,b1", J(pm.GetConditionCategoryItemByClient(client), t => t.CategoryId + t.Num));
 
-            var common = pm.GetCommonData(client).ToList();
+            var common = pm.GetCommonData(client);
             Assert.Equal("p1,p2", J(common, t => t.ProductMainId));
-            Assert.Equal("p1m11,p2m11", J(pm.GetCommonDataInlay2(client), t => t.ProductMainId + t.MainStoneId + t.Num));
-            Assert.Equal("p112", J(pm.GetCommonDataRing(client), t => t.ProductMainId + t.Size));
+            Assert.Equal("p1m11,p2m11 p112", J(pm.GetCommonDataInlay2(client), t => t.ProductMainId + t.MainStoneId + t.Num) + " " + J(pm.GetCommonDataRing(client), t => t.ProductMainId + t.Size));
             Assert.Equal("f1", J(pm.GetConditionFactoryByClient(client, common), t => t.FactoryId));
             new FactoryProductGoldTypeItemBLL().SaveForm("", new() { CustomerId = "c1", FactoryId = "f1", GoldTypeItemId = "g2" });
             foreach (var c in new[] { "z", "a" }) new FactoryProductCategoryBLL().SaveForm("", new() { CustomerId = "c1", FactoryId = "f1", CategoryId = c });
             new FactoryProductTagBLL().SaveForm("", new() { CustomerId = "c1", FactoryId = "f1", TagItemId = "t1" });
-            Assert.Equal("g2", J(pm.GetConditionGoldTypeItemByClient(client, common), t => t.GoldTypeItemId));
-            Assert.Equal("a", J(pm.GetConditionCategoryByClient(client, common), t => t.CategoryId));
-            Assert.Equal("t11", J(pm.GetConditionTagItemByClient(client, common), t => t.TagItemId + t.Num));
+            Assert.Equal("g2 a t11", J(pm.GetConditionGoldTypeItemByClient(client, common), t => t.GoldTypeItemId) + " " + J(pm.GetConditionCategoryByClient(client, common), t => t.CategoryId)
+                + " " + J(pm.GetConditionTagItemByClient(client, common), t => t.TagItemId + t.Num));
 
-            // 下架、删除的产品离开客户列表；只有有库存的产品进入库存列表
             pm.SaveForm("", null, [P("p5", "f1", "a", "g1")]);
             page = new();
             Assert.Equal("p1,p2", J(pm.GetPageListByClientStock(page, client), Id));
@@ -97,8 +92,9 @@ namespace ObmeVex.Application.Tests
         public void DeletedProductsPageAndAreDeletedForGood()
         {
             Seed();
-            pm.SaveForm("", null, Enumerable.Range(10, 20).Select(i => P("d" + i, "f1", "a", "g1")).ToList());
-            Enumerable.Range(10, 20).ToList().ForEach(i => pm.RemoveForm("d" + i));
+            var ids = Enumerable.Range(10, 20).Select(i => "d" + i).ToList();
+            pm.SaveForm("", null, ids.Select(i => P(i, "f1", "a", "g1")).ToList());
+            ids.ForEach(pm.RemoveForm);
             pm.RemoveForm("p1");
             Assert.Equal(21, pm.GetDeleteProductCount());
             Assert.Equal(20, pm.GetDeleteProductList(1).Count);
@@ -118,8 +114,7 @@ namespace ObmeVex.Application.Tests
             Seed();
             pm.BatchProduct([new() { ProductMainId = "p1", WarningNum = 3 }, new() { ProductMainId = "p2", WarningNum = 1 }, new() { ProductMainId = "p3", WarningNum = 1 }]);
             var data = new ReqFactoryGetWarningStock { FactoryId = "f1" };
-            Assert.Equal("p12,p30", J(pm.GetListWarningStock(new(), data), t => t.ProductMainId + t.StockNum));
-            Assert.Equal("f122", J(pm.GetSumWarningStock(data), t => t.FactoryId + t.Num + t.LackNum));
+            Assert.Equal("p12,p30 f122", J(pm.GetListWarningStock(new(), data), t => t.ProductMainId + t.StockNum) + " " + J(pm.GetSumWarningStock(data), t => t.FactoryId + t.Num + t.LackNum));
         }
 
         [Fact]
@@ -131,17 +126,15 @@ namespace ObmeVex.Application.Tests
             goods.BatchSave(new Product_SpecEntity { SpecId = "s2", FactoryId = "f1", SpecName = "chain" }, [new() { GoodsSpecId = "g1", ProductMainId = "p1" }, new() { GoodsSpecId = "g2", ProductMainId = "p2" }],
                 P("p1", "f1", "a", "g1"), [P("p2", "f1", "a", "g2")], [new() { ImageAlbumsId = "i1" }], [], [new() { OrderParametersEntryId = "o1" }]);
             Assert.Equal("s2p2i1", goods.GetEntity("g2").SpecId + pm.GetEntity("p2").ProductMainId + new ImageAlbumsBLL().GetEntity("i1").ImageAlbumsId);
-            Assert.Equal("g2", goods.GetOtherProductByProductId("p1").GoodsSpecId);
 
             Assert.Equal("s1,s2", J(specs.GetList(new ReqFactoryGetProductSpecListEntity { FactoryId = "f1" }), t => t.SpecId));
             Assert.Equal("s2", J(specs.GetPageList(new() { rows = 1 }, new ReqFactoryGetProductSpecListEntity { KeyWord = "ch" }), t => t.SpecId));
-            Assert.Equal("s1", J(specs.GetList(["s1", "zz"]), t => t.SpecId));
             specs.BatchUpdate(new() { SpecList = [new() { SpecId = "s1", SpecName = "ring2" }] });
-            Assert.Equal("ring2", specs.GetEntity("s1").SpecName);
+            Assert.Equal("ring2", J(specs.GetList(["s1", "zz"]), t => t.SpecName));
             goods.Save([new() { GoodsSpecId = "g1", SpecValue = "18K" }, new() { SpecId = "s1", ProductMainId = "p1" }]);
             goods.BatchUpdate(new() { GoodsSpecList = [new() { GoodsSpecId = "g2", SpecValue = "PT" }] });
             Assert.Equal("s1,s218K", J(goods.GetList("p1"), t => t.SpecId + t.SpecValue));
-            Assert.Equal("PT", goods.GetEntity("g2").SpecValue);
+            Assert.Equal("PT", goods.GetOtherProductByProductId("p1").SpecValue);
         }
 
         [Fact]
@@ -150,15 +143,13 @@ namespace ObmeVex.Application.Tests
             Seed();
             Assert.Equal("b2", J(stock.GetPageList(new() { rows = 1, page = 2, sidx = "Barcode" }, new ReqFactoryGetListStockEntity { FactoryId = "f1", StockType = 1 }), t => t.Barcode));
             Assert.Equal("b3", J(stock.GetList("f1", "", 2), t => t.Barcode));
-            Assert.Equal("b1,b2", J(stock.GetPageList(new ReqClientGetListKTStockEntity { CustomerId = "c1", ProductMainId = "p1" }), t => t.Barcode));
-            Assert.Equal("b1,b3", J(stock.GetPageList(new ReqClientGetListStockEntity { CustomerId = "c1", MainStoneId = "m1" }), t => t.Barcode));
+            Assert.Equal("b1,b2 b1,b3", J(stock.GetPageList(new ReqClientGetListKTStockEntity { CustomerId = "c1", ProductMainId = "p1" }), t => t.Barcode) + " " + J(stock.GetPageList(new ReqClientGetListStockEntity { CustomerId = "c1", MainStoneId = "m1" }), t => t.Barcode));
             Assert.Equal("Gp1 2 5,Gp2 1 1", J(stock.GetListKTGroupBy(new ReqClientGetListKTStockEntity { CustomerId = "c1" }), t => $"{t.GoodsNo} {t.Num} {t.Weight}"));
             Assert.Equal("g1 2 50,g2 1 10", J(stock.GetGroupSubtotalsA(new ReqClientGetStockSubtotals { CustomerId = "c1" }), t => $"{t.GoldTypeItemId} {t.Num} {t.Price}"));
             Assert.Equal("g1 2 5,g2 1 1", J(stock.GetGroupGoldType(new() { FactoryId = "f1" }).Rows.Cast<System.Data.DataRow>(), r => $"{r["GoldTypeItemId"]} {r["Num"]} {r["Weight"]}"));
             Assert.Equal(2, stock.GetGroupMainStone(new() { FactoryId = "f1", StockType = 1 }).Rows.Count);
-            string b1 = stock.GetEntityByBarcode("b1", "f1").StockId;
-            stock.BatchUpdate(new() { StockList = [new() { StockId = b1, Size = "9" }] });
-            Assert.Equal("9", stock.GetEntity(b1).Size);
+            stock.BatchUpdate(new() { StockList = [new() { StockId = stock.GetEntityByBarcode("b1", "f1").StockId, Size = "9" }] });
+            Assert.Equal("9", stock.GetEntityByBarcode("b1", "f1").Size);
         }
 
         [Fact]
@@ -167,9 +158,7 @@ namespace ObmeVex.Application.Tests
             Seed();
             string b1 = stock.GetEntityByBarcode("b1", "f1").StockId, b2 = stock.GetEntityByBarcode("b2", "f1").StockId;
             stock.SaveForm("p1", new() { { OperationType.Add, [S("b4", 1, "g1", 1)] }, { OperationType.Update, [new() { StockId = b1, Weight = 9 }] }, { OperationType.Delete, [new() { StockId = b2 }] } });
-            Assert.Equal("p1", stock.GetEntityByBarcode("b4", "f1").ProductMainId);
-            Assert.Equal(9m, stock.GetEntity(b1).Weight);
-            Assert.Null(stock.GetEntity(b2));
+            Assert.Equal("b1p19,b3p21,b4p11", J(stock.GetList(null), t => t.Barcode + t.ProductMainId + t.Weight));
             Assert.ThrowsAny<Exception>(() => stock.SaveForm("p1", new() { { OperationType.Add, [S("b5", 1, "g1", 1)] }, { OperationType.Update, [new() { StockId = "missing", Weight = 1 }] } }));
             Assert.Null(stock.GetEntityByBarcode("b5", "f1"));
         }
