@@ -16,7 +16,7 @@ namespace ObmeVex.Application.Service.ProductManage
         /// <summary>
         /// 已删除产品列表每页条数
         /// </summary>
-        public const int DeletePageSize = 20;
+        private const int DeletePageSize = 20;
 
         /// <summary>
         /// 客户可见的产品：已上架、未删除、工厂对该客户开放，按请求筛选
