@@ -10,5 +10,6 @@ namespace ObmeVex.Application.Entity.CustomerManage
         public string FactoryProductCategoryId { get; set; }
         public string CustomerId { get; set; }
         public string FactoryId { get; set; }
+        public string CategoryId { get; set; }
     }
 }

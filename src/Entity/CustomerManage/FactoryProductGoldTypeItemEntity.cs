@@ -11,5 +11,6 @@ namespace ObmeVex.Application.Entity.CustomerManage
         public string CustomerId { get; set; }
         public string FactoryId { get; set; }
         public decimal? Discount { get; set; }
+        public string GoldTypeItemId { get; set; }
     }
 }

@@ -10,5 +10,6 @@ namespace ObmeVex.Application.Entity.CustomerManage
         public string FactoryProductTagId { get; set; }
         public string CustomerId { get; set; }
         public string FactoryId { get; set; }
+        public string TagItemId { get; set; }
     }
 }

@@ -10,6 +10,7 @@ namespace ObmeVex.Application.Entity.ProductManage
         public string TagAlbumsId { get; set; }
         public string ProductId { get; set; }
         public string TagId { get; set; }
+        public string ProductMainId { get; set; }
         public string TagItemId { get; set; }
     }
 }

@@ -9,5 +9,12 @@ namespace ObmeVex.Application.WCF.Entity.Client
         [Key]
         public string ReqClientGetProductListId { get; set; }
         public int? Device { get; set; }
+        public string CustomerId { get; set; }
+        public string FactoryId { get; set; }
+        public string ChannelId { get; set; }
+        public string CategoryId { get; set; }
+        public string GoldTypeItemId { get; set; }
+        public string TagItemId { get; set; }
+        public string KeyWord { get; set; }
     }
 }
