@@ -146,9 +146,9 @@ namespace ObmeVex.Application.Tests
             stone.SaveForm("m2", new MainStoneEntity { StoneName = "pearl" });
             Assert.Equal(2, stone.GetList(null).Count());
             var image = new ImageAlbumsBLL();
-            image.SaveForm("i1", new ImageAlbumsEntity { ProductId = "p1", ImageUrl = "a.png" });
-            image.SaveForm("i2", new ImageAlbumsEntity { ProductId = "p2", ImageUrl = "b.png" });
-            Assert.Equal("b.png", image.GetList("{\"ProductId\":\"p2\"}").Single().ImageUrl);
+            image.SaveForm("i1", new ImageAlbumsEntity { ProductMainId = "p1", ImageUrl = "a.png" });
+            image.SaveForm("i2", new ImageAlbumsEntity { ProductMainId = "p2", ImageUrl = "b.png" });
+            Assert.Equal("b.png", image.GetList("{\"ProductMainId\":\"p2\"}").Single().ImageUrl);
         }
 
         [Fact]
@@ -164,9 +164,9 @@ namespace ObmeVex.Application.Tests
             item.SaveForm("i2", new TagItemEntity { TagId = "t1", ItemName = "modern" });
             Assert.Equal("modern", item.GetList(new List<string> { "i2" }).Single().ItemName);
             var albums = new TagAlbumsBLL();
-            albums.SaveForm("a1", new TagAlbumsEntity { ProductId = "p1", TagId = "t1", TagItemId = "i1" });
-            albums.SaveForm("a2", new TagAlbumsEntity { ProductId = "p2", TagId = "t1", TagItemId = "i2" });
-            albums.SaveForm("a3", new TagAlbumsEntity { ProductId = "p3", TagId = "t1", TagItemId = "i2" });
+            albums.SaveForm("a1", new TagAlbumsEntity { ProductMainId = "p1", TagId = "t1", TagItemId = "i1" });
+            albums.SaveForm("a2", new TagAlbumsEntity { ProductMainId = "p2", TagId = "t1", TagItemId = "i2" });
+            albums.SaveForm("a3", new TagAlbumsEntity { ProductMainId = "p3", TagId = "t1", TagItemId = "i2" });
             Assert.Equal(new[] { "a1", "a3" }, albums.GetListByIds("p1,p3").Select(t => t.TagAlbumsId).OrderBy(t => t));
         }
     }

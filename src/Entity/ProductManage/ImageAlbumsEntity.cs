@@ -8,7 +8,6 @@ namespace ObmeVex.Application.Entity.ProductManage
     {
         [Key]
         public string ImageAlbumsId { get; set; }
-        public string ProductId { get; set; }
         public string ImageUrl { get; set; }
         public string ProductMainId { get; set; }
     }

@@ -8,7 +8,6 @@ namespace ObmeVex.Application.Entity.ProductManage
     {
         [Key]
         public string TagAlbumsId { get; set; }
-        public string ProductId { get; set; }
         public string TagId { get; set; }
         public string ProductMainId { get; set; }
         public string TagItemId { get; set; }

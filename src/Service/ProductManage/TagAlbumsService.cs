@@ -10,7 +10,7 @@ namespace ObmeVex.Application.Service.ProductManage
         public IEnumerable<TagAlbumsEntity> GetListByIds(string stringProductIds)
         {
             var ids = stringProductIds.Split(',');
-            return BaseRepository().FindList<TagAlbumsEntity>(t => ids.Contains(t.ProductId));
+            return BaseRepository().FindList<TagAlbumsEntity>(t => ids.Contains(t.ProductMainId));
         }
     }
 }
