@@ -1,5 +1,4 @@
 using ObmeVex.Application.Entity.CommonManage;
-using System.Collections.Generic;
 
 namespace ObmeVex.Application.IService.CommonManage
 {

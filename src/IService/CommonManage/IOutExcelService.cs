@@ -1,5 +1,4 @@
 using ObmeVex.Application.Entity.CommonManage;
-using System.Data;
 
 namespace ObmeVex.Application.IService.CommonManage
 {

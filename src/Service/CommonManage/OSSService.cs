@@ -1,6 +1,5 @@
 using ObmeVex.Application.Entity.CommonManage;
 using ObmeVex.Application.IService.CommonManage;
-using System;
 
 namespace ObmeVex.Application.Service.CommonManage
 {

@@ -1,6 +1,5 @@
 using ObmeVex.Application.Entity.CustomerManage;
 using ObmeVex.Application.IService.CustomerManage;
-using System;
 
 namespace ObmeVex.Application.Service.CustomerManage
 {

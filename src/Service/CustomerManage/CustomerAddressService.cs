@@ -1,7 +1,6 @@
 using ObmeVex.Application.Entity.CustomerManage;
 using ObmeVex.Application.IService.CustomerManage;
 using ObmeVex.Application.WCF.Entity.Client;
-using System;
 using System.Collections.Generic;
 
 namespace ObmeVex.Application.Service.CustomerManage

@@ -1,7 +1,6 @@
 using ObmeVex.Application.Entity.CustomerManage;
 using ObmeVex.Application.IService.CustomerManage;
 using ObmeVex.Data.Repository;
-using System;
 using System.Collections.Generic;
 
 namespace ObmeVex.Application.Service.CustomerManage

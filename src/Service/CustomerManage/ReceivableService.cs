@@ -2,7 +2,6 @@ using ObmeVex.Application.Entity.CustomerManage;
 using ObmeVex.Application.IService.CustomerManage;
 using ObmeVex.Data.Repository;
 using ObmeVex.Util.WebControl;
-using System;
 using System.Collections.Generic;
 using System.Linq;
 

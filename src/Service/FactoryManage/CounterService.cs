@@ -1,6 +1,5 @@
 using ObmeVex.Application.Entity.FactoryManage;
 using ObmeVex.Application.IService.FactoryManage;
-using System;
 
 namespace ObmeVex.Application.Service.FactoryManage
 {

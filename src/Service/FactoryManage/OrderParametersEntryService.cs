@@ -2,9 +2,7 @@ using ObmeVex.Application.Entity.FactoryManage;
 using ObmeVex.Application.IService.FactoryManage;
 using ObmeVex.Application.WCF.Entity.FactoryBase;
 using ObmeVex.Data.Repository;
-using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace ObmeVex.Application.Service.FactoryManage
 {

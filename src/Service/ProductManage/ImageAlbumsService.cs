@@ -1,6 +1,5 @@
 using ObmeVex.Application.Entity.ProductManage;
 using ObmeVex.Application.IService.ProductManage;
-using System;
 
 namespace ObmeVex.Application.Service.ProductManage
 {

@@ -1,7 +1,6 @@
 using ObmeVex.Application.Entity.ProductManage;
 using ObmeVex.Application.IService.ProductManage;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace ObmeVex.Application.Service.ProductManage
 {

@@ -1,14 +1,7 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
-
 namespace ObmeVex.Application.WCF.Entity.Client
 {
-    [Table("ReqClientGetListKTStock")]
-    public class ReqClientGetListKTStockEntity
+    public class ReqClientGetListKTStockEntity : WcfBaseEntity
     {
-        [Key]
-        public string ReqClientGetListKTStockId { get; set; }
-        public string CustomerId { get; set; }
         public string ProductMainId { get; set; }
         public string GoldTypeItemId { get; set; }
         public int Page { get; set; }

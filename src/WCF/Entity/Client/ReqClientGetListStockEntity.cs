@@ -1,14 +1,7 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
-
 namespace ObmeVex.Application.WCF.Entity.Client
 {
-    [Table("ReqClientGetListStock")]
-    public class ReqClientGetListStockEntity
+    public class ReqClientGetListStockEntity : WcfBaseEntity
     {
-        [Key]
-        public string ReqClientGetListStockId { get; set; }
-        public string CustomerId { get; set; }
         public string FactoryId { get; set; }
         public string Barcode { get; set; }
         public string GoldTypeItemId { get; set; }

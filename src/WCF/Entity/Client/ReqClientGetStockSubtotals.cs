@@ -1,8 +1,7 @@
 namespace ObmeVex.Application.WCF.Entity.Client
 {
-    public class ReqClientGetStockSubtotals
+    public class ReqClientGetStockSubtotals : WcfBaseEntity
     {
-        public string CustomerId { get; set; }
         public string FactoryId { get; set; }
         public string ProductMainId { get; set; }
     }

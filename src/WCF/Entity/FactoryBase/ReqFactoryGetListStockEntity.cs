@@ -1,13 +1,7 @@
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
-
 namespace ObmeVex.Application.WCF.Entity.FactoryBase
 {
-    [Table("ReqFactoryGetListStock")]
     public class ReqFactoryGetListStockEntity
     {
-        [Key]
-        public string ReqFactoryGetListStockId { get; set; }
         public string FactoryId { get; set; }
         public string ProductMainId { get; set; }
         public string Barcode { get; set; }
