@@ -48,6 +48,14 @@ namespace ObmeVex.Application.Service
             return list;
         }
 
+        /// <summary>
+        /// 日期在 start 至 end 两端日期之内（空则不限）
+        /// </summary>
+        protected static bool InRange(DateTime? date, DateTime? start, DateTime? end)
+        {
+            return (start == null || date >= start.Value.Date) && (end == null || date < end.Value.Date.AddDays(1));
+        }
+
         public virtual List<T> GetPageList(Pagination pagination, string queryJson)
         {
             return Repository.FindList(Filter(BaseRepository().FindList<T>(), queryJson), pagination);

@@ -3,7 +3,6 @@ using ObmeVex.Application.IService.CustomerManage;
 using ObmeVex.Application.WCF.Entity;
 using ObmeVex.Application.WCF.Entity.Client;
 using ObmeVex.Data.Repository;
-using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -92,7 +91,7 @@ namespace ObmeVex.Application.Service.CustomerManage
         {
             var db = BaseRepository();
             var ids = OrderService.CustomerIds(db, data.CustomerId);
-            return db.FindList<CartEntity>().Where(t => ids.Contains(t.CustomerId) && OrderService.InRange(t.CreateDate, data.StartTime, data.EndTime))
+            return db.FindList<CartEntity>().Where(t => ids.Contains(t.CustomerId) && InRange(t.CreateDate, data.StartTime, data.EndTime))
                 .GroupBy(t => t.ProductId).Select(g => new ResRpProductCountEntity { ProductId = g.Key, Nums = g.Sum(t => t.Nums) }).OrderByDescending(t => t.Nums).ToList();
         }
     }

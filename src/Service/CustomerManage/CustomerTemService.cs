@@ -2,7 +2,6 @@ using ObmeVex.Application.Entity.CustomerManage;
 using ObmeVex.Application.IService.CustomerManage;
 using ObmeVex.Application.WCF.Entity.Client;
 using ObmeVex.Util.WebControl;
-using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -24,8 +23,7 @@ namespace ObmeVex.Application.Service.CustomerManage
         // 报表客户在日期范围内每日的注册数
         public IEnumerable<ResRpRegisterCountEntity> GetRpRegisterCount(ReqClientReportEntity data)
         {
-            DateTime start = data.StartTime?.Date ?? DateTime.MinValue, end = data.EndTime?.Date.AddDays(1) ?? DateTime.MaxValue;
-            return BaseRepository().FindList<CustomerTemEntity>(t => t.CustomerId == data.CustomerId && t.CreateDate >= start && t.CreateDate < end)
+            return BaseRepository().FindList<CustomerTemEntity>(t => t.CustomerId == data.CustomerId).Where(t => InRange(t.CreateDate, data.StartTime, data.EndTime))
                 .GroupBy(t => t.CreateDate.Value.Date).OrderBy(t => t.Key)
                 .Select(t => new ResRpRegisterCountEntity { Date = t.Key, Count = t.Count() }).ToList();
         }

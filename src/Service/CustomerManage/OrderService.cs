@@ -23,10 +23,6 @@ namespace ObmeVex.Application.Service.CustomerManage
             ids.Add(customerId);
             return ids;
         }
-        internal static bool InRange(DateTime? date, DateTime? start, DateTime? end)
-        {
-            return (start == null || date >= start.Value.Date) && (end == null || date < end.Value.Date.AddDays(1));
-        }
         /// <summary>
         /// SysMark 1 客户端：调用者及下级客户的行；2 工厂端：调用者（工厂）的行
         /// </summary>

@@ -1,7 +1,6 @@
 using ObmeVex.Application.Entity.LogData;
 using ObmeVex.Application.IService.LogData;
 using ObmeVex.Application.WCF.Entity.Client;
-using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -35,8 +34,7 @@ namespace ObmeVex.Application.Service.LogData
         /// </summary>
         public IEnumerable<AccessProductCountEntity> GetRpAccessProductCount(ReqClientReportEntity data)
         {
-            DateTime start = data.StartTime?.Date ?? DateTime.MinValue, end = data.EndTime?.Date.AddDays(1) ?? DateTime.MaxValue;
-            return BaseRepository().IQueryable<AccessProductCountEntity>(t => t.CreateDate >= start && t.CreateDate < end).OrderBy(t => t.CreateDate).ToList();
+            return BaseRepository().FindList<AccessProductCountEntity>().Where(t => InRange(t.CreateDate, data.StartTime, data.EndTime)).OrderBy(t => t.CreateDate).ToList();
         }
     }
 }

@@ -1,7 +1,6 @@
 using ObmeVex.Application.Entity.LogData;
 using ObmeVex.Application.IService.LogData;
 using ObmeVex.Application.WCF.Entity.Client;
-using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -29,8 +28,7 @@ namespace ObmeVex.Application.Service.LogData
 
         public IEnumerable<ResRpActivateCountEntity> GetRpActivateCount(ReqClientReportEntity data)
         {
-            DateTime start = data.StartTime?.Date ?? DateTime.MinValue, end = data.EndTime?.Date.AddDays(1) ?? DateTime.MaxValue;
-            return BaseRepository().FindList<ActivateCountEntity>(t => t.CreateDate >= start && t.CreateDate < end)
+            return BaseRepository().FindList<ActivateCountEntity>().Where(t => InRange(t.CreateDate, data.StartTime, data.EndTime))
                 .GroupBy(t => t.CreateDate.Value.Date).OrderBy(t => t.Key)
                 .Select(t => new ResRpActivateCountEntity { Date = t.Key, Count = t.Count() }).ToList();
         }

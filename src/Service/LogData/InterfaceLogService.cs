@@ -39,8 +39,7 @@ namespace ObmeVex.Application.Service.LogData
         /// </summary>
         private List<InterfaceLogEntity> GetRpList(ReqClientReportEntity data, List<string> customerList)
         {
-            DateTime start = data.StartTime?.Date ?? DateTime.MinValue, end = data.EndTime?.Date.AddDays(1) ?? DateTime.MaxValue;
-            return BaseRepository().FindList<InterfaceLogEntity>(t => (customerList == null || customerList.Contains(t.CustomerId)) && t.CreateDate >= start && t.CreateDate < end);
+            return BaseRepository().FindList<InterfaceLogEntity>(t => customerList == null || customerList.Contains(t.CustomerId)).Where(t => InRange(t.CreateDate, data.StartTime, data.EndTime)).ToList();
         }
 
         public void RemoveInterfaceLog(int categoryId, string keepTime)
