@@ -99,13 +99,14 @@ namespace ObmeVex.Application.Service
         /// <summary>
         /// 新增前设置主键（空则新 Guid）和 CreateDate
         /// </summary>
-        protected static T Create(T entity, string keyValue = null)
+        protected static TRow Create<TRow>(TRow entity, string keyValue = null) where TRow : class, new()
         {
-            if (!string.IsNullOrEmpty(keyValue) || string.IsNullOrEmpty((string)KeyProperty.GetValue(entity)))
+            PropertyInfo key = BaseService<TRow>.KeyProperty;
+            if (!string.IsNullOrEmpty(keyValue) || string.IsNullOrEmpty((string)key.GetValue(entity)))
             {
-                KeyProperty.SetValue(entity, string.IsNullOrEmpty(keyValue) ? Guid.NewGuid().ToString() : keyValue);
+                key.SetValue(entity, string.IsNullOrEmpty(keyValue) ? Guid.NewGuid().ToString() : keyValue);
             }
-            PropertyInfo createDate = typeof(T).GetProperty("CreateDate");
+            PropertyInfo createDate = typeof(TRow).GetProperty("CreateDate");
             if (createDate != null && createDate.GetValue(entity) == null)
             {
                 createDate.SetValue(entity, DateTime.Now);
@@ -120,7 +121,7 @@ namespace ObmeVex.Application.Service
                 db.Commit();
             }
         }
-        protected static void Save<TRow>(Repository db, Dictionary<OperationType, List<TRow>> dicListEntity) where TRow : class
+        protected static void Save<TRow>(Repository db, Dictionary<OperationType, List<TRow>> dicListEntity) where TRow : class, new()
         {
             if (dicListEntity == null)
             {
@@ -131,7 +132,7 @@ namespace ObmeVex.Application.Service
                 switch (item.Key)
                 {
                     case OperationType.Add:
-                        db.Insert(item.Value);
+                        db.Insert(item.Value.Select(t => Create(t)).ToList());
                         break;
                     case OperationType.Update:
                         db.Update(item.Value);

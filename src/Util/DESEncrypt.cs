@@ -27,6 +27,10 @@ namespace ObmeVex.Util
         }
         public static string Decrypt(string text, string key)
         {
+            if (string.IsNullOrEmpty(text))
+            {
+                return text;
+            }
             using (DES des = Create(key))
             {
                 return Encoding.UTF8.GetString(des.DecryptCbc(Convert.FromBase64String(text), des.IV));

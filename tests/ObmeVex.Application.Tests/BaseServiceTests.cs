@@ -70,6 +70,8 @@ namespace ObmeVex.Application.Tests
             });
             Assert.Equal(new[] { "a", "c", "d" }, oss.GetList(null).Select(t => t.OSSId).OrderBy(t => t));
             Assert.Equal("a2", oss.GetEntity("a").FileName);
+            oss.Save(new Dictionary<OperationType, List<OSSEntity>> { { OperationType.Add, new List<OSSEntity> { new OSSEntity { FileName = "f" } } } });
+            Assert.NotNull(oss.GetList("{\"FileName\":\"f\"}").Single().CreateDate);
 
             Assert.ThrowsAny<Exception>(() => oss.Save(new Dictionary<OperationType, List<OSSEntity>>
             {

@@ -91,6 +91,9 @@ namespace ObmeVex.Application.Tests
             Assert.NotEqual("p1", stored.UserPassword);
             contacts.SaveForm(u1, stored);
             Assert.NotNull(contacts.UserLogin(new CustomerContactEntity { UserName = "u1", UserPassword = "p1" }));
+            stored.UserPassword = "p9";
+            contacts.SaveForm(u1, stored);
+            Assert.NotNull(contacts.UserLogin(new CustomerContactEntity { UserName = "u1", UserPassword = "p9" }));
             Assert.True(contacts.UserCheck(new CustomerContactEntity { UserName = "u1" }));
             Assert.False(contacts.UserCheck(new CustomerContactEntity { CustomerContactId = u1, UserName = "u1" }));
             Assert.Equal(new[] { "B", "C" }, Ids(contacts.GetManageList("B"), t => t));
@@ -154,6 +157,8 @@ namespace ObmeVex.Application.Tests
             Assert.True(tems.ExistTemFullName("Shop2", "999"));
             Assert.True(tems.ExistTemFullName("Other", "33"));
             Assert.False(tems.ExistTemFullName("Other", "999"));
+            tems.SaveForm("t6", new CustomerTemEntity { CustomerId = "B", FullName = "No mobile" });
+            Assert.False(tems.ExistTemFullName("Brand New", null));
             var report = tems.GetRpRegisterCount(new ReqClientReportEntity { CustomerId = "A", StartTime = new DateTime(2026, 1, 1), EndTime = new DateTime(2026, 1, 3) });
             Assert.Equal(new[] { (new DateTime(2026, 1, 1), 2), (new DateTime(2026, 1, 3), 1) }, report.Select(t => (t.Date, t.Count)));
         }

@@ -17,6 +17,12 @@ namespace ObmeVex.Application.Tests
             Environment.SetEnvironmentVariable("OBMEVEX_DB", dbPath);
         }
 
+        // Database files this process holds open (Linux)
+        protected static int OpenDatabaseFiles()
+        {
+            return new DirectoryInfo("/proc/self/fd").GetFiles().Count(f => f.LinkTarget?.Contains(".db") == true);
+        }
+
         public void Dispose()
         {
             SqliteConnection.ClearAllPools();

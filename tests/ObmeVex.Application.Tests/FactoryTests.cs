@@ -149,6 +149,9 @@ namespace ObmeVex.Application.Tests
             Assert.Equal(2, pagination.records);
             Assert.Equal(new[] { "a", "c" }, users.GetListFast(new[] { "u1", "u3" }).Select(t => t.UserName).OrderBy(t => t));
 
+            var loaded = users.GetEntity("u2");
+            loaded.State = 0;
+            users.SaveForm("u2", loaded);
             Assert.Equal("u2", users.UserLogin(new UserContactEntity { UserName = "b", UserPassword = "pb" }).UserContactId);
             Assert.Null(users.UserLogin(new UserContactEntity { UserName = "b", UserPassword = "pa" }));
             Assert.Null(users.UserLogin(new UserContactEntity { UserName = "x", UserPassword = "pb" }));
@@ -180,6 +183,9 @@ namespace ObmeVex.Application.Tests
             Assert.True(fast.ValidateUserName("g"));
             Assert.Empty(fast.GetList(new WcfBaseEntity { UserId = "u1" }));
             Assert.Equal(new[] { "b", "c" }, fast.GetContactListJson("k").Select(t => t.UserName).OrderBy(t => t));
+            users.SaveForm("u4", new UserContactEntity { UserName = "d" });
+            fast.SaveForm("", "u1,u4", "m");
+            Assert.Equal(new[] { ("a", "pa"), ("d", null) }, fast.GetList(new WcfBaseEntity { UserId = "u4" }).OrderBy(t => t.UserName).Select(t => (t.UserName, t.UserPassword)));
         }
     }
 }

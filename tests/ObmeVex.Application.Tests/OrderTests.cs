@@ -136,6 +136,7 @@ namespace ObmeVex.Application.Tests
             Assert.Equal("o1,o2", Ids(order.GetListAssignChoose(choose)));
             Assert.Equal("K1", order.GetListAssignChooseChannel(choose).Single().ChannelId);
             Assert.Equal(6, order.GetListGoldTypeItem(choose, 1).Sum(t => t.Nums));
+            Assert.Equal(("G2", 1), order.GetListGoldTypeItem(new ReqGetListAssignChooseEntity { CustomerId = "A", OrderIds = L("o1", "o2"), ChannelId = "K2" }, 1).Select(t => (t.GoldTypeItemId, t.Nums ?? 0)).Single());
             Purchase();
             Assert.Equal("o1,o3", Ids(order.GetCountAssign(top)));
             Assert.Empty(order.GetListAssignChoose(choose));

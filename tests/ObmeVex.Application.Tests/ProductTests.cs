@@ -147,7 +147,10 @@ namespace ObmeVex.Application.Tests
             Assert.Equal("Gp1 2 5,Gp2 1 1", J(stock.GetListKTGroupBy(new ReqClientGetListKTStockEntity { CustomerId = "c1" }), t => $"{t.GoodsNo} {t.Num} {t.Weight}"));
             Assert.Equal("g1 2 50,g2 1 10", J(stock.GetGroupSubtotalsA(new ReqClientGetStockSubtotals { CustomerId = "c1" }), t => $"{t.GoldTypeItemId} {t.Num} {t.Price}"));
             Assert.Equal("g1 2 5,g2 1 1", J(stock.GetGroupGoldType(new() { FactoryId = "f1" }).Rows.Cast<System.Data.DataRow>(), r => $"{r["GoldTypeItemId"]} {r["Num"]} {r["Weight"]}"));
+            int handles = OpenDatabaseFiles();
             Assert.Equal(2, stock.GetGroupMainStone(new() { FactoryId = "f1", StockType = 1 }).Rows.Count);
+            stock.GetGroupMainStone(new() { FactoryId = "f1" });
+            Assert.Equal(handles, OpenDatabaseFiles());
             stock.BatchUpdate(new() { StockList = [new() { StockId = stock.GetEntityByBarcode("b1", "f1").StockId, Size = "9" }] });
             Assert.Equal("9", stock.GetEntityByBarcode("b1", "f1").Size);
         }

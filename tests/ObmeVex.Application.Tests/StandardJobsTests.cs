@@ -98,7 +98,7 @@ namespace ObmeVex.Application.Tests
             var ids = new BrandFactoryProductIdBLL();
             ids.SaveForm("p1", new BrandFactoryProductIdEntity { BrandId = "b1", FactoryId = "f1", ProductId = "pr1", Barcode = "001" });
             ids.SaveForm("p2", new BrandFactoryProductIdEntity { BrandId = "b1", FactoryId = "f2", ProductId = "pr2", Barcode = "002" });
-            Assert.Equal("001", ids.GetHaveBarcodes("b1", "f1").Single().Barcode);
+            Assert.Equal(("001", "pr1"), ids.GetHaveBarcodes("b1", "f1").Select(t => (t.Barcode, t.ProductMainId)).Single());
 
             var fee = new BrandGoldFeeBLL();
             fee.SaveForm("g1", new BrandGoldFeeEntity { BrandId = "b1", FactoryId = "f1", GoldFee = 5m });

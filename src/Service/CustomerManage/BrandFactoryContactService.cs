@@ -4,11 +4,8 @@ using ObmeVex.Application.Entity.FactoryManage;
 using ObmeVex.Application.IService.CustomerManage;
 using ObmeVex.Data.Repository;
 using ObmeVex.Util.WebControl;
-using System;
 using System.Collections.Generic;
-using System.ComponentModel.DataAnnotations;
 using System.Linq;
-using System.Reflection;
 
 namespace ObmeVex.Application.Service.CustomerManage
 {
@@ -47,17 +44,16 @@ namespace ObmeVex.Application.Service.CustomerManage
                 db.Commit();
             }
         }
-        private static void Replace<TRow>(Repository db, BrandFactoryContactEntity contact, List<TRow> list) where TRow : class
+        private static void Replace<TRow>(Repository db, BrandFactoryContactEntity contact, List<TRow> list) where TRow : class, new()
         {
             if (list == null)
             {
                 return;
             }
             db.Delete<TRow>(t => EF.Property<string>(t, "BrandId") == contact.BrandId && EF.Property<string>(t, "FactoryId") == contact.FactoryId);
-            PropertyInfo key = typeof(TRow).GetProperties().First(p => p.IsDefined(typeof(KeyAttribute)));
             foreach (TRow row in list)
             {
-                key.SetValue(row, key.GetValue(row) ?? Guid.NewGuid().ToString());
+                Create(row);
                 typeof(TRow).GetProperty("BrandId").SetValue(row, contact.BrandId);
                 typeof(TRow).GetProperty("FactoryId").SetValue(row, contact.FactoryId);
             }

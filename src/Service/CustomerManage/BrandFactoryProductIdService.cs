@@ -11,7 +11,7 @@ namespace ObmeVex.Application.Service.CustomerManage
         public IEnumerable<ProductAndBarcode> GetHaveBarcodes(string BrandId, string FactoryId)
         {
             return BaseRepository().IQueryable<BrandFactoryProductIdEntity>(t => t.BrandId == BrandId && t.FactoryId == FactoryId)
-                .Select(t => new ProductAndBarcode { ProductId = t.ProductId, Barcode = t.Barcode }).ToList();
+                .Select(t => new ProductAndBarcode { ProductMainId = t.ProductId, Barcode = t.Barcode }).ToList();
         }
     }
 }

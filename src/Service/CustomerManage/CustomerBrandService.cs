@@ -1,6 +1,5 @@
 using ObmeVex.Application.Entity.CustomerManage;
 using ObmeVex.Application.IService.CustomerManage;
-using System;
 using System.Collections.Generic;
 
 namespace ObmeVex.Application.Service.CustomerManage
@@ -14,7 +13,7 @@ namespace ObmeVex.Application.Service.CustomerManage
             {
                 keyValue = SaveForm(db, keyValue, entity);
                 db.Delete<CustomerBrandChannelEntity>(t => t.CustomerBrandId == keyValue);
-                list.ForEach(t => { t.CustomerBrandId = keyValue; t.CustomerBrandChannelId ??= Guid.NewGuid().ToString(); });
+                list.ForEach(t => Create(t).CustomerBrandId = keyValue);
                 db.Insert(list);
                 db.Commit();
             }

@@ -19,15 +19,15 @@ namespace ObmeVex.Application.Service.CustomerManage
 
         public override string SaveForm(string keyValue, CustomerContactEntity entity)
         {
-            return base.SaveForm(keyValue, Encrypt(entity));
+            return base.SaveForm(keyValue, Encrypt(entity, string.IsNullOrEmpty(keyValue) ? null : GetEntity(keyValue)));
         }
 
         /// <summary>
-        /// 密码以新密钥 DES 加密；已有 Secretkey 的视为已加密
+        /// 密码与已存行（stored）的不同时以新密钥 DES 加密，未改的保持原样
         /// </summary>
-        public static CustomerContactEntity Encrypt(CustomerContactEntity entity)
+        public static CustomerContactEntity Encrypt(CustomerContactEntity entity, CustomerContactEntity stored = null)
         {
-            if (entity.UserPassword != null && entity.Secretkey == null)
+            if (entity.UserPassword != null && entity.UserPassword != stored?.UserPassword)
             {
                 entity.Secretkey = Guid.NewGuid().ToString("N");
                 entity.UserPassword = DESEncrypt.Encrypt(entity.UserPassword, entity.Secretkey);

@@ -4,7 +4,6 @@ using ObmeVex.Application.Entity.CustomerManage;
 using ObmeVex.Application.IService.CustomerManage;
 using ObmeVex.Application.WCF.Entity.ClientUser;
 using ObmeVex.Util.WebControl;
-using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -33,7 +32,7 @@ namespace ObmeVex.Application.Service.CustomerManage
                 keyValue = SaveForm(db, keyValue, entity);
                 if (dicList != null && dicList.TryGetValue(OperationType.Add, out var list))
                 {
-                    list.ForEach(t => { t.CustomerGroupId = keyValue; t.CustomerAuthorizeId ??= Guid.NewGuid().ToString(); });
+                    list.ForEach(t => t.CustomerGroupId = keyValue);
                 }
                 Save(db, dicList);
                 db.Commit();

@@ -84,7 +84,7 @@ namespace ObmeVex.Application.Service.CustomerManage
                 if (!string.IsNullOrEmpty(UserName))
                 {
                     var contact = db.IQueryable<CustomerContactEntity>(t => t.CustomerId == keyValue).OrderBy(t => t.CreateDate).FirstOrDefault();
-                    CustomerContactService.SaveForm(db, contact?.CustomerContactId, CustomerContactService.Encrypt(new CustomerContactEntity { CustomerId = keyValue, UserName = UserName, UserPassword = UserPassword }));
+                    CustomerContactService.SaveForm(db, contact?.CustomerContactId, CustomerContactService.Encrypt(new CustomerContactEntity { CustomerId = keyValue, UserName = UserName, UserPassword = UserPassword }, contact));
                 }
                 db.Commit();
             }

@@ -17,7 +17,7 @@ namespace ObmeVex.Application.Service.CustomerManage
         // 公司名称或手机号已申请过
         public bool ExistTemFullName(string fullName, string mobile)
         {
-            return BaseRepository().IQueryable<CustomerTemEntity>(t => t.FullName == fullName || t.Mobile == mobile).Any();
+            return BaseRepository().IQueryable<CustomerTemEntity>(t => (!string.IsNullOrEmpty(fullName) && t.FullName == fullName) || (!string.IsNullOrEmpty(mobile) && t.Mobile == mobile)).Any();
         }
 
         // 报表客户在日期范围内每日的注册数

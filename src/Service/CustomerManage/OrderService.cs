@@ -191,8 +191,8 @@ namespace ObmeVex.Application.Service.CustomerManage
         {
             var db = BaseRepository();
             var side = Side(db, data, SysMark);
-            return db.FindList<OrderEntryEntity>().Where(t => side(t.CustomerId, t.FactoryId) && (data.OrderIds == null || data.OrderIds.Contains(t.OrderId)) && (data.FactoryId == null || t.FactoryId == data.FactoryId))
-                .GroupBy(t => t.GoldTypeItemId).Select(g => new OrderBagGoods { GoldTypeItemId = g.Key, Nums = g.Sum(t => t.Nums), Weight = g.Sum(t => t.Weight) }).ToList();
+            return db.FindList<OrderEntryEntity>().Where(t => side(t.CustomerId, t.FactoryId) && (data.OrderIds == null || data.OrderIds.Contains(t.OrderId)) && (data.FactoryId == null || t.FactoryId == data.FactoryId)
+                && (data.ChannelId == null || t.ChannelId == data.ChannelId)).GroupBy(t => t.GoldTypeItemId).Select(g => new OrderBagGoods { GoldTypeItemId = g.Key, Nums = g.Sum(t => t.Nums), Weight = g.Sum(t => t.Weight) }).ToList();
         }
 
         /// <summary>

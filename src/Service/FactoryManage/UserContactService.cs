@@ -32,11 +32,11 @@ namespace ObmeVex.Application.Service.FactoryManage
         }
 
         /// <summary>
-        /// 密码以新的 Secretkey 加密后保存
+        /// 密码与已存行的不同时以新的 Secretkey 加密后保存，未改的保持原样
         /// </summary>
         public override string SaveForm(string keyValue, UserContactEntity entity)
         {
-            if (!string.IsNullOrEmpty(entity.UserPassword))
+            if (!string.IsNullOrEmpty(entity.UserPassword) && entity.UserPassword != (string.IsNullOrEmpty(keyValue) ? null : GetEntity(keyValue))?.UserPassword)
             {
                 entity.Secretkey = Guid.NewGuid().ToString("N").Substring(0, 16);
                 entity.UserPassword = DESEncrypt.Encrypt(entity.UserPassword, entity.Secretkey);

@@ -258,14 +258,14 @@ namespace ObmeVex.Application.Service.ProductManage
                 string productId = entity.FirstOrDefault()?.ProductMainId ?? keyValue;
                 if (dicImageAlbumsEntityList != null && dicImageAlbumsEntityList.TryGetValue(OperationType.Add, out var images))
                 {
-                    images.ForEach(t => BaseService<ImageAlbumsEntity>.Create(t).ProductMainId = t.ProductMainId ?? productId);
+                    images.ForEach(t => t.ProductMainId ??= productId);
                 }
                 Save(db, dicImageAlbumsEntityList);
                 foreach (var tags in tagAlbumsEntityList ?? new List<Dictionary<OperationType, List<TagAlbumsEntity>>>())
                 {
                     if (tags.TryGetValue(OperationType.Add, out var list))
                     {
-                        list.ForEach(t => BaseService<TagAlbumsEntity>.Create(t).ProductMainId = t.ProductMainId ?? productId);
+                        list.ForEach(t => t.ProductMainId ??= productId);
                     }
                     Save(db, tags);
                 }

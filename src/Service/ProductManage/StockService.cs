@@ -82,7 +82,7 @@ namespace ObmeVex.Application.Service.ProductManage
         {
             if (dicStockEntityList.TryGetValue(OperationType.Add, out var adds))
             {
-                adds.ForEach(t => Create(t).ProductMainId = t.ProductMainId ?? keyValue);
+                adds.ForEach(t => t.ProductMainId ??= keyValue);
             }
             Save(dicStockEntityList);
         }
@@ -101,8 +101,11 @@ namespace ObmeVex.Application.Service.ProductManage
         /// </summary>
         private DataTable GroupTable(string column, StockEntity entity)
         {
-            return BaseRepository().FindTable("SELECT " + column + ", COUNT(*) AS Num, SUM(Weight) AS Weight FROM Stock WHERE FactoryId = @p0 AND (@p1 IS NULL OR ProductMainId = @p1) AND (@p2 IS NULL OR StockType = @p2) GROUP BY " + column + " ORDER BY " + column,
-                entity.FactoryId, entity.ProductMainId, entity.StockType);
+            using (var db = BaseRepository())
+            {
+                return db.FindTable("SELECT " + column + ", COUNT(*) AS Num, SUM(Weight) AS Weight FROM Stock WHERE FactoryId = @p0 AND (@p1 IS NULL OR ProductMainId = @p1) AND (@p2 IS NULL OR StockType = @p2) GROUP BY " + column + " ORDER BY " + column,
+                    entity.FactoryId, entity.ProductMainId, entity.StockType);
+            }
         }
 
         public DataTable GetGroupMainStone(StockEntity entity)
