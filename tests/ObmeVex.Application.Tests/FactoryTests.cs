@@ -176,6 +176,7 @@ namespace ObmeVex.Application.Tests
             var list = fast.GetList(new WcfBaseEntity { UserId = "u1" }).OrderBy(t => t.UserName).ToList();
             Assert.Equal(new[] { ("a", "pa"), ("b", "pb") }, list.Select(t => (t.UserName, t.UserPassword)));
             Assert.All(list, t => Assert.Null(t.Secretkey));
+            Assert.Equal("u2", users.UserLogin(new UserContactEntity { UserName = list[1].UserName, UserPassword = list[1].UserPassword }).UserContactId);
             Assert.Equal(new[] { "g:u1,u2", "h:u3" }, fast.GetGroupList(null).Select(t => t.UserName + ":" + string.Join(",", t.UserIds.Split(',').Order())).Order());
             Assert.Equal(new[] { "a", "b" }, fast.GetContactListJson("g").Select(t => t.UserName).OrderBy(t => t));
 
