@@ -1,6 +1,5 @@
 using ObmeVex.Application.Entity.FactoryManage;
 using ObmeVex.Application.IService.FactoryManage;
-using ObmeVex.Util.WebControl;
 using System;
 using System.Collections.Generic;
 
