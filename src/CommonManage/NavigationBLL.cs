@@ -78,7 +78,7 @@ namespace ObmeVex.Application.Busines.CommonManage
                 else
                 {
                     string parentId = entity.ParentId;
-                    int layer = GetEntity(entity.ParentId).ClassLayer.GetValueOrDefault(); ;
+                    int layer = GetEntity(entity.ParentId).ClassLayer.GetValueOrDefault();
                     if (layer > 0)
                     {
                         entity.ClassLayer = layer + 1;

@@ -20,7 +20,7 @@ namespace ObmeVex.Application.Busines.FlowManage
         /// Typed as the interface but always built as WFFrmMainService by the field initializer, so
         /// each WFFrmMainBLL instance owns its own service.
         /// </summary>
-        private WFFrmMainIService server = new WFFrmMainService();
+        private WFFrmMainIService service = new WFFrmMainService();
 
         #region o取得瓜y理
         /// <summary>
@@ -30,12 +30,12 @@ namespace ObmeVex.Application.Busines.FlowManage
         /// <returns></returns>
         public DataTable GetPageList(Pagination pagination, string queryJson)
         {
-            return server.GetPageList(pagination, queryJson);
+            return service.GetPageList(pagination, queryJson);
         }
 
         public DataTable GetAllList()
         {
-            return server.GetAllList();
+            return service.GetAllList();
         }
         /// <summary>
         /// @取指定bf一
@@ -48,7 +48,7 @@ namespace ObmeVex.Application.Busines.FlowManage
             // exactly what the service raised; every try block below does the same.
             try
             {
-                return server.GetForm(keyValue);
+                return service.GetForm(keyValue);
             }
             catch (Exception)
             {
@@ -67,7 +67,7 @@ namespace ObmeVex.Application.Busines.FlowManage
         {
             try
             {
-                server.RemoveForm(keyValue);
+                service.RemoveForm(keyValue);
             }
             catch (Exception)
             {
@@ -86,7 +86,7 @@ namespace ObmeVex.Application.Busines.FlowManage
             {
                 // The int from the service is returned as is; this layer gives it no meaning of
                 // its own.
-                return server.SaveForm(keyValue, entity);
+                return service.SaveForm(keyValue, entity);
             }
             catch (Exception)
             {
@@ -97,7 +97,7 @@ namespace ObmeVex.Application.Busines.FlowManage
         {
             try
             {
-                server.UpdateState(keyValue, state);
+                service.UpdateState(keyValue, state);
             }
             catch (Exception)
             {
