@@ -9,7 +9,7 @@ using Xunit;
 namespace ObmeVex.Application.Tests
 {
     /// <summary>
-    /// Jobs A1-A7: app versions, navigation, print templates, Excel export, workflow forms.
+    /// App versions, navigation, print templates, Excel export, workflow forms.
     /// </summary>
     public class CommonTests : DbTest
     {

@@ -12,7 +12,7 @@ using Xunit;
 namespace ObmeVex.Application.Tests
 {
     /// <summary>
-    /// Factory side (jobs E1, E3-E7).
+    /// Factory side: manufacturers, order parameters, purchases, base data, users and quick login.
     /// </summary>
     public class FactoryTests : DbTest
     {

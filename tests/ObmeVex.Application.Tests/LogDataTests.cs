@@ -6,7 +6,7 @@ using Xunit;
 namespace ObmeVex.Application.Tests
 {
     /// <summary>
-    /// Jobs A8-A10: product-query counts, activations and the interface log.
+    /// Product-query counts, activations and the interface log.
     /// </summary>
     public class LogDataTests : DbTest
     {

@@ -10,7 +10,7 @@ using Xunit;
 namespace ObmeVex.Application.Tests
 {
     /// <summary>
-    /// Products and stock (F1-F8).
+    /// Products and stock.
     /// </summary>
     public class ProductTests : DbTest
     {

@@ -10,9 +10,9 @@ using Xunit;
 namespace ObmeVex.Application.Tests
 {
     /// <summary>
-    /// Jobs B4, B11, B12, B13, C2, D9, E2, F9, F10: the standard members and their own few members.
+    /// BLLs that offer the standard members and a few of their own.
     /// </summary>
-    public class StandardJobsTests : DbTest
+    public class StandardMembersTests : DbTest
     {
         [Fact]
         public void CustomerAuthorizationsCrud()
